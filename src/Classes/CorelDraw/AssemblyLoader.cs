@@ -1,0 +1,12 @@
+namespace AlsaTec.Classes.CorelDraw
+{
+    class AssemblyLoader
+    {
+        /// <summary>
+        /// Does nothing.
+        /// </summary>
+        public static void LoadData()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace AlsaTec.Classes.Nesting
+{
+    public enum CorelNestingType
+    {
+        /// <summary>
+        /// Selects regular or irregular shape nesting.
+        /// </summary>
+        RegularShapes,
+        IrregularShapes
+    }
+}

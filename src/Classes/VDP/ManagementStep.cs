@@ -1,0 +1,14 @@
+namespace AlsaTec.Classes.VDP
+{
+    /// <summary>
+    /// Values are consecutive from 0; the digits in the names are not the values, so
+    /// Step08_FileSaved is 3.
+    /// </summary>
+    public enum ManagementStep
+    {
+        Step04_NotLoaded = 0,
+        Step05_Loaded = 1,
+        Step06_VDMApplied = 2,
+        Step08_FileSaved = 3,
+    }
+}
