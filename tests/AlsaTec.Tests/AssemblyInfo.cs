@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests share one settings file and one UI thread.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]

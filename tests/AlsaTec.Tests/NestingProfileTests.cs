@@ -1,0 +1,60 @@
+using AlsaTec.Classes.Nesting;
+using AlsaTec.Classes.Settings;
+using Xunit;
+
+namespace AlsaTec.Tests
+{
+    public class NestingProfileTests
+    {
+        public NestingProfileTests()
+        {
+            SettingsManager.Current.NestingProfilesData.Clear();
+            SettingsManager.Save();
+        }
+
+        [Fact]
+        public void AddUpdateRemoveAreSavedAndLoadedBack()
+        {
+            clsNestingProfile.AddProfile(new clsNestingProfile("Roll 64", 64, 120, 0.25, true));
+            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 30, 40, 0.5, false));
+            Assert.True(clsNestingProfile.UpdateProfile(new clsNestingProfile("Sheet", 32, 44, 0.5, true)));
+            Assert.True(clsNestingProfile.RemoveProfile("Roll 64"));
+
+            SettingsManager.Load();
+            // The shown default is stored with the first added profile.
+            var profiles = clsNestingProfile.LoadProfiles();
+            Assert.Equal(new[] { "Default", "Sheet" }, profiles.ConvertAll(p => p.ProfileName).ToArray());
+            var only = profiles[1];
+            Assert.Equal(32, only.SheetWidth);
+            Assert.Equal(44, only.SheetHeight);
+            Assert.True(only.ShowSheetBorders);
+        }
+
+        [Fact]
+        public void UnknownNameIsNeitherUpdatedNorRemoved()
+        {
+            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 30, 40, 0.5, false));
+            Assert.False(clsNestingProfile.UpdateProfile(new clsNestingProfile("Other", 1, 1, 0, false)));
+            Assert.False(clsNestingProfile.RemoveProfile("Other"));
+            Assert.Equal(30, clsNestingProfile.LoadProfiles()[1].SheetWidth);
+        }
+
+        [Fact]
+        public void DuplicateNameUpdatesOnlyTheFirst()
+        {
+            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 30, 40, 0.5, false));
+            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 50, 60, 0.5, false));
+            clsNestingProfile.UpdateProfile(new clsNestingProfile("Sheet", 35, 40, 0.5, false));
+            var profiles = clsNestingProfile.LoadProfiles();
+            Assert.Equal(new double[] { 62, 35, 50 }, profiles.ConvertAll(p => p.SheetWidth).ToArray());
+        }
+
+        [Fact]
+        public void EmptyOrBrokenListGivesTheDefaultProfile()
+        {
+            SettingsManager.Current.NestingProfilesData.Add("broken|entry");
+            var profile = Assert.Single(clsNestingProfile.LoadProfiles());
+            Assert.Equal("Default", profile.ProfileName);
+        }
+    }
+}
