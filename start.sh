@@ -1,9 +1,28 @@
 #!/usr/bin/env bash
-# Builds the program and starts it under Mono (and Xvfb where there is no display).
+# Builds the program, lays out the CorelDRAW stand-in install (stubs/) and starts the program
+# under Mono (and Xvfb where there is no display). Usage: bash start.sh
 set -eo pipefail
 cd "$(dirname "$0")"
+if ! command -v mono >/dev/null || ! command -v xvfb-run >/dev/null || ! command -v xauth >/dev/null; then
+  apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel xvfb xauth >/dev/null
+fi
 dotnet build src/AlsaTec.csproj -c Release -nologo -v q
+dotnet build stubs/Corel.Interop.CorelDRAW/Corel.Interop.CorelDRAW.csproj -c Release -nologo -v q
+# The CorelDRAW stand-in "install": the interop DLLs in <install>/Programs64/Assemblies/.
+install="${CORELDRAW_STANDIN:-$HOME/.local/share/CorelDRAW-standin}"
+mkdir -p "$install/Programs64/Assemblies"
+cp stubs/Corel.Interop.VGCore/bin/Release/net48/Corel.Interop.VGCore.dll stubs/Corel.Interop.CorelDRAW/bin/Release/net48/Corel.Interop.CorelDRAW.dll "$install/Programs64/Assemblies/"
+# An empty CorelFolderPath in settings.json is set to the stand-in install.
+settings="${XDG_CONFIG_HOME:-$HOME/.config}/AI-Sublimation/settings.json"
+python3 - "$settings" "$install/Programs64" <<'PY'
+import json, os, sys
+path, folder = sys.argv[1], sys.argv[2]
+s = json.load(open(path)) if os.path.exists(path) else {}
+if not s.get("CorelFolderPath"):
+    s["CorelFolderPath"], s["CorelDrawVersion"] = folder, "24.0.0.0"
+    os.makedirs(os.path.dirname(path), exist_ok=True)
+    json.dump(s, open(path, "w"), indent=2)
+PY
+export MONO_IOMAP=all PATH="$PWD/stubs/explorer:$PATH"
 exe=src/bin/Release/net48/AlsaTec.exe
-[ -f "$exe" ] || { echo "AlsaTec.exe is not built yet: the start form comes with the start issue."; exit 1; }
-export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi

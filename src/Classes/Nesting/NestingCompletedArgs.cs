@@ -1,5 +1,4 @@
 using Clipper2Lib;
-using AlsaTec.Classes.PlacementEngines;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using Corel.Interop.VGCore;
-using AlsaTec.Classes.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using Bitmap = System.Drawing.Bitmap;

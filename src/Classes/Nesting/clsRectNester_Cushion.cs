@@ -1,5 +1,4 @@
 using AlsaTec.Classes.Settings;
-using AlsaTec.Classes.UI;
 using AlsaTec.Properties;
 using System;
 using System.Collections.Concurrent;

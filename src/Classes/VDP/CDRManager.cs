@@ -12,6 +12,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using Application = Corel.Interop.VGCore.Application;
+using Color = System.Drawing.Color;
 
 
 namespace AlsaTec.Classes.VDP

@@ -6,6 +6,7 @@ namespace AlsaTec.Classes.VDP
     /// </summary>
     public enum ManagementStep
     {
+        Step00_NotStarted = 0, // a new manager's state, the same value as the not-loaded step
         Step04_NotLoaded = 0,
         Step05_Loaded = 1,
         Step06_VDMApplied = 2,

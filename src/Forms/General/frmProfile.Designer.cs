@@ -39,6 +39,7 @@ namespace AlsaTec.Forms.General
             label9 = new Label();
             label10 = new Label();
             btnClose = new Button();
+            btnDeactivate = new Button();
             lblSupport = new LinkLabel();
             lblLicenseKey = new Label();
             lblVersion = new Label();
@@ -248,6 +249,19 @@ namespace AlsaTec.Forms.General
             btnClose.UseVisualStyleBackColor = false;
             btnClose.Click += BtnClose_Click;
             // 
+            // btnDeactivate
+            // 
+            btnDeactivate.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            btnDeactivate.FlatStyle = FlatStyle.Flat;
+            btnDeactivate.Font = new Font("Segoe UI", 11F);
+            btnDeactivate.Location = new Point(201, 307);
+            btnDeactivate.Name = "btnDeactivate";
+            btnDeactivate.Size = new Size(121, 30);
+            btnDeactivate.TabIndex = 23;
+            btnDeactivate.Text = "&Deactivate";
+            btnDeactivate.UseVisualStyleBackColor = false;
+            btnDeactivate.Click += BtnDeactivate_Click;
+            // 
             // lblSupport
             // 
             lblSupport.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -300,6 +314,7 @@ namespace AlsaTec.Forms.General
             groupBox1.Controls.Add(lblSupport);
             groupBox1.Controls.Add(lblLicenseKey);
             groupBox1.Controls.Add(btnClose);
+            groupBox1.Controls.Add(btnDeactivate);
             groupBox1.Controls.Add(label5);
             groupBox1.Controls.Add(lblActivations);
             groupBox1.Controls.Add(lblEndDate);
@@ -354,6 +369,7 @@ namespace AlsaTec.Forms.General
         private Label label9;
         private Label label10;
         private Button btnClose;
+        private Button btnDeactivate;
         private LinkLabel lblSupport;
         private Label lblLicenseKey;
         private Label lblVersion;

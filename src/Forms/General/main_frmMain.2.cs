@@ -5,20 +5,15 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Clipper2Lib;
-using ColorHelper.Helper;
 using Corel.Interop.VGCore;
 using AlsaTec.Classes;
 using AlsaTec.Classes.Export;
 using AlsaTec.Classes.License;
 using AlsaTec.Classes.Nesting;
 using AlsaTec.Classes.Settings;
-using AlsaTec.Classes.Settings.MyCollectionData;
-using AlsaTec.Classes.Validation;
 using AlsaTec.Classes.VDP;
 using AlsaTec.Forms.Nesting;
-using AlsaTec.Forms.Settings;
 using AlsaTec.Forms.VDP;
-using FarmerExcelRecordsExtractor;
 
 namespace AlsaTec.Forms.General
 {
@@ -582,6 +577,13 @@ namespace AlsaTec.Forms.General
             // The profile is looked up by the index stored in settings, so ProfilesData must
             // already be loaded and must contain that index.
             nest.SelectedProfile = ProfilesData[SettingsManager.Current.SelectedNestingProfile];
+        }
+        /// <summary>
+        /// Builds a fresh export session from the export tab's input file and output folder.
+        /// </summary>
+        private void InitalizeExporting( string inputCDRFile, bool isDirectExport )
+        {
+            throw new NotImplementedException();
         }
         private void Nesting_btnChangeCDRFile_Click( object sender, EventArgs e )
         {

@@ -255,7 +255,7 @@ namespace AlsaTec.Forms.General
             Color inactiveText = Color.FromArgb(237, 237, 237);
 
             // Override colors if Light Theme is active
-            if (SettingsManager.Current.CurrentTheme == (int)Themes.AppTheme.Light)
+            if (SettingsManager.Current.CurrentTheme == 3) // ThemeFactory case 3, Modern White
             {
                 activeColor = Color.FromArgb(255, 255, 255); // Clean White for selected
                 activeText = Color.FromArgb(25, 25, 28);   // Dark text
@@ -504,7 +504,7 @@ namespace AlsaTec.Forms.General
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 //Save It 
-                screenshot.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Png);
+                screenshot.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
         }
 

@@ -1,0 +1,10 @@
+// Stand-in for the LicenseSpring SDK's licence status.
+namespace LicenseSpring
+{
+    public enum LicenseStatus
+    {
+        Active,
+        Inactive,
+        Expired
+    }
+}
