@@ -1,29 +1,27 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace AlsaTec.Tests
 {
     /// <summary>
     /// Answers the modal dialogs that the code under test opens: while it is alive, every new
-    /// dialog is closed with the next queued answer (OK once the queue is empty), and its caption
-    /// and text are recorded.
+    /// dialog gets the next queued answer (OK once the queue is empty) and its caption and text
+    /// are recorded. An answer is a DialogResult, or an Action&lt;Form&gt; that fills the dialog
+    /// and closes it itself (see ChooseFile, ChooseFolder).
     /// </summary>
     public sealed class Dialogs : IDisposable
     {
-        private readonly Queue<DialogResult> answers;
+        private readonly Queue<object> answers;
         private readonly HashSet<Form> seen = new HashSet<Form>();
         private readonly System.Threading.Timer timer;
         public List<string> Shown { get; } = new List<string>();
 
-        /// <summary>Forms that stay open and are never answered (the main window and the like).</summary>
-        public static Func<Form, bool> Ignore = f => f.GetType().Namespace?.StartsWith("AlsaTec.Forms.General") == true && f.GetType().Name == "main_frmMain";
-
-        public Dialogs(params DialogResult[] answers)
+        public Dialogs(params object[] answers)
         {
-            this.answers = new Queue<DialogResult>(answers);
+            this.answers = new Queue<object>(answers);
             timer = new System.Threading.Timer(_ => Poll(), null, 100, 100);
         }
 
@@ -33,16 +31,20 @@ namespace AlsaTec.Tests
             try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch { return; }
             foreach (var form in open)
             {
-                if (!form.Modal || seen.Contains(form) || Ignore(form)) continue;
-                lock (seen) seen.Add(form);
-                DialogResult answer;
+                lock (seen)
+                {
+                    if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
+                    seen.Add(form);
+                }
+                object answer;
                 lock (answers) answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                 try
                 {
                     form.BeginInvoke((Action)(() =>
                     {
                         lock (Shown) Shown.Add(form.Text + ": " + TextOf(form));
-                        form.DialogResult = answer;
+                        if (answer is Action<Form> fill) { fill(form); return; }
+                        form.DialogResult = (DialogResult)answer;
                         form.Close();
                     }));
                 }
@@ -53,9 +55,34 @@ namespace AlsaTec.Tests
         /// <summary>A message box's message, or the dialog's own text.</summary>
         private static string TextOf(Form form)
         {
-            var field = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            var field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
             return field?.GetValue(form) as string ?? "";
         }
+
+        public static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (var child in All(c)) yield return child;
+            }
+        }
+
+        /// <summary>Answers an open or save file dialog with the given path.</summary>
+        public static Action<Form> ChooseFile(string path) => form =>
+        {
+            All(form).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1).Text = path;
+            All(form).OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
+        };
+
+        /// <summary>Answers a folder browser with the given folder.</summary>
+        public static Action<Form> ChooseFolder(string path) => form =>
+        {
+            var owner = (FolderBrowserDialog)form.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+            owner.SelectedPath = path;
+            form.DialogResult = DialogResult.OK;
+            form.Close();
+        };
 
         public void Dispose()
         {
