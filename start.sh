@@ -15,11 +15,13 @@ cp stubs/Corel.Interop.VGCore/bin/Release/net48/Corel.Interop.VGCore.dll stubs/C
 # An empty CorelFolderPath in settings.json is set to the stand-in install.
 settings="${XDG_CONFIG_HOME:-$HOME/.config}/AI-Sublimation/settings.json"
 python3 - "$settings" "$install/Programs64" <<'PY'
-import json, os, sys
-path, folder = sys.argv[1], sys.argv[2]
+import json, os, re, sys
+path, folder = sys.argv[1:3]
+dll = open(os.path.join(folder, "Assemblies", "Corel.Interop.CorelDRAW.dll"), "rb").read()
+version = re.search("FileVersion".encode("utf-16-le") + rb"(?:\x00\x00)+((?:[0-9.]\x00)+)", dll).group(1).decode("utf-16-le")
 s = json.load(open(path)) if os.path.exists(path) else {}
 if not s.get("CorelFolderPath"):
-    s["CorelFolderPath"], s["CorelDrawVersion"] = folder, "24.0.0.0"
+    s["CorelFolderPath"], s["CorelDrawVersion"] = folder, version
     os.makedirs(os.path.dirname(path), exist_ok=True)
     json.dump(s, open(path, "w"), indent=2)
 PY

@@ -19,9 +19,10 @@ namespace AlsaTec.Tests
         public main_frmMain Form { get; }
         public TestLicense License { get; } = new TestLicense();
 
-        public MainWindow()
+        public MainWindow(bool tutorialShown = true)
         {
             UseStandInInstall();
+            SettingsManager.Current.IsTutorialShown = tutorialShown;
             Form = new main_frmMain(new CompleteValidationArgs { License = License });
             Form.Show();
             Pump();

@@ -43,6 +43,7 @@ namespace AlsaTec.Forms.General
         private Classes.HotFolderManager.HotFolderManager hot;
         private Process CurrentProcess;
         public string SoftwareVersion { get; set; }
+        private bool isClosing;
 
         public main_frmMain(CompleteValidationArgs e)
         {
@@ -360,6 +361,9 @@ namespace AlsaTec.Forms.General
 
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit closes this form again, which would come back here without end.
+            if (isClosing) return;
+            isClosing = true;
             // CorelDRAW is shut down before Application.Exit closes the remaining forms.
             CorelSessionManager.ShutdownCorel();
             Application.Exit();

@@ -1,0 +1,33 @@
+using AlsaTec.Classes.CorelDraw;
+using System.IO;
+using Xunit;
+
+namespace AlsaTec.Tests
+{
+    public class CorelInstallTests
+    {
+        [Fact]
+        public void SessionIsSharedUntilShutdown()
+        {
+            var first = CorelSessionManager.GetApplication(false);
+            Assert.Same(first, CorelSessionManager.GetApplication(false));
+            CorelSessionManager.ShutdownCorel();
+            Assert.NotSame(first, CorelSessionManager.GetApplication(false));
+        }
+
+        [Fact]
+        public void InstallNeedsBothInteropLibraries()
+        {
+            string folder = MainWindow.UseStandInInstall();
+            var info = new CorelDrawInstallationInfo { ProgramFolderPath = folder };
+            Assert.True(CorelDrawPathFinder.ValidateCorelDRAWPAth(ref info));
+            Assert.Equal("24.0.0.0", info.CorelDRAWVersion);
+
+            File.Delete(Path.Combine(folder, "Assemblies", "Corel.Interop.CorelDRAW.dll"));
+            info = new CorelDrawInstallationInfo { ProgramFolderPath = folder };
+            Assert.False(CorelDrawPathFinder.ValidateCorelDRAWPAth(ref info));
+            Assert.Null(info.CorelDRAWVersion);
+            MainWindow.UseStandInInstall();
+        }
+    }
+}
