@@ -8,6 +8,7 @@ using Clipper2Lib;
 using Corel.Interop.VGCore;
 using AlsaTec.Classes;
 using AlsaTec.Classes.Export;
+using AlsaTec.Classes.HotFolderManager;
 using AlsaTec.Classes.License;
 using AlsaTec.Classes.Nesting;
 using AlsaTec.Classes.Settings;
@@ -733,6 +734,95 @@ namespace AlsaTec.Forms.General
             }
         }
         #endregion
+        #endregion
+        #region Hot Folder
+        private void Hot_btnChangeSourceFolder_Click( object sender, EventArgs e )
+        {
+            string folder = HotFolderBusy() ? null : ChooseHotFolderPath( hot_llblSourceFolderPath.Text );
+            if (folder == null) return;
+            hot_llblSourceFolderPath.Text = folder;
+            InitializeHotFolder();
+        }
+        private void Hot_btnChangeHotFolder_Click( object sender, EventArgs e )
+        {
+            string folder = HotFolderBusy() ? null : ChooseHotFolderPath( hot_llblHotFolderPath.Text );
+            if (folder == null) return;
+            hot_llblHotFolderPath.Text = folder;
+            SettingsManager.Current.HotFolderPath = folder;
+            SettingsManager.Save();
+            InitializeHotFolder();
+        }
+        private void Hot_btnAnalyzeData_Click( object sender, EventArgs e )
+        {
+            if (HotFolderBusy()) return;
+            // The source label may have been set by the export tab's hand-off, so the manager is
+            // rebuilt from both labels on every analysis.
+            InitializeHotFolder();
+            if (hot.CurrentStep != CurrentHotFolderStep.Step02_Loaded)
+            {
+                MessageBox.Show( "Select an existing Source Folder and Hot Folder first", "Folders not Loaded", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            hot.AnalyzeData();
+        }
+        private void Hot_btnStartCopying_Click( object sender, EventArgs e )
+        {
+            if (hot == null || hot.CurrentStep != CurrentHotFolderStep.Step03_DataAnalyzed)
+            {
+                MessageBox.Show( "Analyze Data before Copying", "Data not Analyzed", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            CopyHotFolderBatch();
+        }
+        private void Hot_btnProcessNextBatch_Click( object sender, EventArgs e )
+        {
+            if (hot == null || hot.CurrentStep != CurrentHotFolderStep.Step06_CopyingPaused)
+            {
+                MessageBox.Show( "No batch is waiting. Start Copying first", "No Pending Batch", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            CopyHotFolderBatch();
+        }
+        private void CopyHotFolderBatch()
+        {
+            hot.BatchSize = (int)hot_nudBatchSize.Value;
+            hot.Delay = (int)hot_nudDelay.Value;
+            hot.CopyNextBatch();
+        }
+        private bool HotFolderBusy()
+        {
+            if (hot == null || hot.CurrentStep != CurrentHotFolderStep.Step04_CopyingStart) return false;
+            MessageBox.Show( "Files are being copied to the Hot Folder. Please wait...", "Under Processing", MessageBoxButtons.OK, MessageBoxIcon.Error );
+            return true;
+        }
+        private static string ChooseHotFolderPath( string current )
+        {
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            {
+                if (Directory.Exists( current )) fbd.SelectedPath = current;
+                return fbd.ShowDialog() == DialogResult.OK ? fbd.SelectedPath : null;
+            }
+        }
+        /// <summary>
+        /// A new manager on the two folder labels; the old file list is cleared.
+        /// </summary>
+        private void InitializeHotFolder()
+        {
+            hot_flpFiles.Controls.Clear();
+            hot_lblTotalFilesInFolder.Text = "0";
+            hot = new Classes.HotFolderManager.HotFolderManager
+            {
+                rtbLog = main_rtbLog,
+                lblCurrentStep = main_lblCurrentStep,
+                flpFiles = hot_flpFiles,
+                lblTotalFilesInFolder = hot_lblTotalFilesInFolder,
+                lblGlobalProgress = hot_lblGlobalProgress,
+                lblBatchProgress = hot_lblBatchProgress,
+                pbrGlobalProgress = hot_pbrGlobalProgress,
+                pbrBatchProgress = hot_pbrBatchProgress
+            };
+            hot.LoadFolders( hot_llblSourceFolderPath.Text, hot_llblHotFolderPath.Text );
+        }
         #endregion
     }
 }

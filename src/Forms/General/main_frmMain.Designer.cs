@@ -1257,6 +1257,7 @@ namespace AlsaTec.Forms.General
             this.hot_btnChangeSourceFolder.TabIndex = 2;
             this.hot_btnChangeSourceFolder.Tag = "mn";
             this.hot_btnChangeSourceFolder.Text = "Change Source Folder";
+            this.hot_btnChangeSourceFolder.Click += new System.EventHandler(this.Hot_btnChangeSourceFolder_Click);
             // 
             // hot_btn02
             // 
@@ -1287,6 +1288,7 @@ namespace AlsaTec.Forms.General
             this.hot_btnChangeHotFolder.TabIndex = 5;
             this.hot_btnChangeHotFolder.Tag = "mn";
             this.hot_btnChangeHotFolder.Text = "Change Hot Folder";
+            this.hot_btnChangeHotFolder.Click += new System.EventHandler(this.Hot_btnChangeHotFolder_Click);
             // 
             // hot_btn03
             // 
@@ -1338,6 +1340,7 @@ namespace AlsaTec.Forms.General
             this.hot_btnAnalyzeData.TabIndex = 10;
             this.hot_btnAnalyzeData.Tag = "mb";
             this.hot_btnAnalyzeData.Text = "Analyze Data";
+            this.hot_btnAnalyzeData.Click += new System.EventHandler(this.Hot_btnAnalyzeData_Click);
             // 
             // hot_btnStartCopying
             // 
@@ -1347,6 +1350,7 @@ namespace AlsaTec.Forms.General
             this.hot_btnStartCopying.TabIndex = 11;
             this.hot_btnStartCopying.Tag = "mb";
             this.hot_btnStartCopying.Text = "Start Copying";
+            this.hot_btnStartCopying.Click += new System.EventHandler(this.Hot_btnStartCopying_Click);
             // 
             // hot_btnProcessNextBatch
             // 
@@ -1356,6 +1360,7 @@ namespace AlsaTec.Forms.General
             this.hot_btnProcessNextBatch.TabIndex = 12;
             this.hot_btnProcessNextBatch.Tag = "mb";
             this.hot_btnProcessNextBatch.Text = "Process Next Batch";
+            this.hot_btnProcessNextBatch.Click += new System.EventHandler(this.Hot_btnProcessNextBatch_Click);
             // 
             // hot_lbl01
             // 
