@@ -1243,8 +1243,8 @@ namespace AlsaTec.Classes.Grading
         #region -- Size Stamp
         public void AddSizeStamp(string size, string ObjectName, Corel.Interop.VGCore.Shape panelShape, System.Drawing.Color selectedStampColor)
         {
-            // This keeps each CMYK channel within the 0–100 range CreateCMYKColor accepts. For
-            // example, 0.503 × 100 rounds to 50.
+            // This keeps each CMYK channel within the 0–100 range CreateCMYKColor accepts;
+            // ColorHelper's CMYK is already 0–100.
             int ClampTo100(double value)
             {
                 return Math.Max(0, Math.Min(100, (int)Math.Round(value)));
@@ -1307,7 +1307,7 @@ namespace AlsaTec.Classes.Grading
             );
             var tname = "SizeStamp_" + size;
             sizeText.Name = tname;
-            Color cmyk = app.CreateCMYKColor(ClampTo100(myCMYK.C * 100), ClampTo100(myCMYK.M * 100), ClampTo100(myCMYK.Y * 100), ClampTo100(myCMYK.K * 100));
+            Color cmyk = app.CreateCMYKColor(ClampTo100(myCMYK.C), ClampTo100(myCMYK.M), ClampTo100(myCMYK.Y), ClampTo100(myCMYK.K));
 
             sizeText.Fill.ApplyUniformFill(cmyk);
             sizeText.Outline.SetNoOutline();

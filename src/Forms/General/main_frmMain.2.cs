@@ -8,6 +8,7 @@ using Clipper2Lib;
 using Corel.Interop.VGCore;
 using AlsaTec.Classes;
 using AlsaTec.Classes.Export;
+using AlsaTec.Classes.Grading;
 using AlsaTec.Classes.License;
 using AlsaTec.Classes.Nesting;
 using AlsaTec.Classes.Settings;
@@ -19,6 +20,97 @@ namespace AlsaTec.Forms.General
 {
     public partial class main_frmMain : Form
     {
+        #region Grading
+        private void Grading_btnNewProject_Click( object sender, EventArgs e )
+        {
+            OpenFileDialog Ofd = new OpenFileDialog();
+            Ofd.Filter = "CDR File|*.cdr";
+            if (Ofd.ShowDialog() == DialogResult.OK)
+            {
+                InitializeGrading( Ofd.FileName );
+                grading.LoadGradingData();
+            }
+        }
+        private void Grading_btnReloadFile_Click( object sender, EventArgs e )
+        {
+            if (grading == null)
+            {
+                MessageBox.Show( "You must start a New Grading Project first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            DialogResult res = MessageBox.Show( "Do you want to Load File Again? All changes will be lost.", "Confirm Again", MessageBoxButtons.YesNo, MessageBoxIcon.Question );
+            if (res == DialogResult.Yes)
+            {
+                InitializeGrading( grading.InputCDRFile );
+                grading.LoadGradingData();
+            }
+        }
+        private void Grading_btnApplyGrading_Click( object sender, EventArgs e )
+        {
+            if (grading == null || grading.CurrentStep == CurrentGradingStep.Step01_NotLoaded)
+            {
+                MessageBox.Show( "File Not Loaded yet", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            // Grading works on the loaded shapes in place, so it runs once per load.
+            if (grading.CurrentStep == CurrentGradingStep.Step02_Loaded)
+            {
+                grading.StartManualGradingOnData();
+            }
+            else
+            {
+                MessageBox.Show( "Grading already applied. You must reload the file to grade it again.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+            }
+        }
+        private void Grading_btnGotoVDP_Click( object sender, EventArgs e )
+        {
+            if (grading == null || grading.CurrentStep != CurrentGradingStep.Step04_FileSaved)
+            {
+                MessageBox.Show( "You must apply grading before going to Variable Data", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            DialogResult res = MessageBox.Show( "Are you sure to take Graded CDR File for Variable Data?", "Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Question );
+            if (res == DialogResult.Yes)
+            {
+                // The graded file becomes the input of a new VDP project, set up as BtnAddProject_Click does.
+                this.ChangeTabIndex( 1 );
+                ResetForm( false, true, true, true, true );
+                mgr = new CDRManager();
+                mgr.ScaleFactor = SettingsManager.Current.ScaleFactor;
+                variable_llblCDRFile.Text = mgr.InputCDRFile = grading.OutputCDRFile;
+                variable_llblOuputCDRFile.Text = mgr.OutputCDRFile = frmNewProject.GetOutputFileName( grading.OutputCDRFile );
+                InitializeCDRManager( grading.OutputCDRFile, "" );
+                variable_btnLoad.PerformClick();
+            }
+        }
+        /// <summary>
+        /// Builds a fresh grading session on the input file, handed the Grading tab's controls.
+        /// </summary>
+        private void InitializeGrading( string inputCDRFile )
+        {
+            ResetForm( true, false, false, false, false );
+            grading = new GradingManager();
+            grading_llblInputCDRFile.Text = grading.InputCDRFile = inputCDRFile;
+            grading_llblOutputFile.Text = grading.OutputCDRFile;
+            main_lblCurrentStep.Text = CurrentGradingStep.Step01_NotLoaded.ToString();
+            grading.lblCurrentStep = main_lblCurrentStep;
+            grading.CurrentStep = CurrentGradingStep.Step01_NotLoaded;
+            grading.CanvasWidth = SettingsManager.Current.CanvasWidth;
+            grading.CanvasHeight = SettingsManager.Current.CanvasHeight;
+            grading.rtbLog = this.main_rtbLog;
+            grading.btnStopWork = this.main_btnStopWork;
+            grading.pbrProgress = this.grading_pbrProgress;
+            grading.grading_pnlMain = this.grading_pnlMain;
+            grading.grading_flpPanels = this.grading_flpPanels;
+            grading.grading_btnApplyGrading = this.grading_btnApplyGrading;
+            grading.AutoLoadingFormRequired += Grading_AutoLoadingFormRequired;
+        }
+        private void Grading_AutoLoadingFormRequired( object sender, EventArgs e )
+        {
+            // Raised on the loading thread; the sizes dialog opens on the UI thread once loading ends.
+            this.BeginInvoke( new MethodInvoker( ((GradingManager)sender).LoadSizingForm ) );
+        }
+        #endregion
         #region Main Settings
         #region Event Handlers
         private void BtnChangeExcelFile_Click( object sender, EventArgs e )

@@ -280,6 +280,7 @@ namespace AlsaTec.Forms.General
             this.grading_btnNewProject.TabIndex = 0;
             this.grading_btnNewProject.Tag = "mb";
             this.grading_btnNewProject.Text = "New Project";
+            this.grading_btnNewProject.Click += new System.EventHandler(this.Grading_btnNewProject_Click);
             // 
             // grading_btnReloadFile
             // 
@@ -288,6 +289,7 @@ namespace AlsaTec.Forms.General
             this.grading_btnReloadFile.TabIndex = 1;
             this.grading_btnReloadFile.Tag = "mn";
             this.grading_btnReloadFile.Text = "Reload File";
+            this.grading_btnReloadFile.Click += new System.EventHandler(this.Grading_btnReloadFile_Click);
             // 
             // grading_btnApplyGrading
             // 
@@ -296,6 +298,7 @@ namespace AlsaTec.Forms.General
             this.grading_btnApplyGrading.TabIndex = 2;
             this.grading_btnApplyGrading.Tag = "mb";
             this.grading_btnApplyGrading.Text = "Apply Grading";
+            this.grading_btnApplyGrading.Click += new System.EventHandler(this.Grading_btnApplyGrading_Click);
             // 
             // grading_btnGotoVDP
             // 
@@ -304,6 +307,7 @@ namespace AlsaTec.Forms.General
             this.grading_btnGotoVDP.TabIndex = 3;
             this.grading_btnGotoVDP.Tag = "mn";
             this.grading_btnGotoVDP.Text = "Go to Variable Data";
+            this.grading_btnGotoVDP.Click += new System.EventHandler(this.Grading_btnGotoVDP_Click);
             // 
             // grading_flpButtons01
             // 
