@@ -16,6 +16,7 @@ namespace AlsaTec.Tests
         // The start form stays open but hidden, as in the program: the sizes dialog is owned by OpenForms[1].
         private readonly frmLicenseKey start = new frmLicenseKey();
         private readonly MainWindow main;
+        private readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "grading-" + Guid.NewGuid())).FullName;
 
         public GradingTests()
         {
@@ -28,6 +29,8 @@ namespace AlsaTec.Tests
 
         public void Dispose()
         {
+            File.Delete(main.Get<LinkLabel>("grading_llblOutputFile").Text);
+            Directory.Delete(folder, true);
             main.Dispose();
             start.Dispose();
         }
@@ -40,9 +43,9 @@ namespace AlsaTec.Tests
         private static string Shirt(string size, int x, params string[] panels) =>
             $"{{\"type\":\"group\",\"children\":[{{\"type\":\"text\",\"x\":{x},\"y\":0,\"w\":1,\"h\":1,\"text\":\"{size}\"}},{string.Join(",", panels)}]}}";
 
-        private static string Cdr(params string[] shapes)
+        private string Cdr(params string[] shapes)
         {
-            string path = Path.Combine(Path.GetTempPath(), "grading-" + Guid.NewGuid() + ".cdr");
+            string path = Path.Combine(folder, Guid.NewGuid() + ".cdr");
             File.WriteAllText(path, "{\"pages\":[{\"name\":\"Page 1\",\"width\":80,\"height\":40,\"shapes\":[" + string.Join(",", shapes) + "]}]}");
             return path;
         }
