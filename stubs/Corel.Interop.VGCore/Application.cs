@@ -70,6 +70,7 @@ namespace Corel.Interop.VGCore
         Shapes Shapes { get; }
         void Activate();
         Shape CreateArtisticText(double Left, double Bottom, string Text, cdrTextLanguage LanguageID, cdrTextCharSet CharSet, string Font, float Size, cdrTriState Bold, cdrTriState Italic);
+        Shape CreateRectangle2(double x, double y, double Width, double Height);
     }
 
     /// <summary>The application, created in-process; it holds the open documents.</summary>
@@ -181,6 +182,15 @@ namespace Corel.Interop.VGCore
             ShapeClass.Link(t, doc, null, null);
             t.Place(shapes, 0, null);
             return t;
+        }
+
+        /// <summary>A rectangle with its bottom-left at x,y, put at the front of the page.</summary>
+        public Shape CreateRectangle2(double x, double y, double Width, double Height)
+        {
+            var r = new ShapeClass { x = x, y = y, w = Width, h = Height };
+            ShapeClass.Link(r, doc, null, null);
+            r.Place(shapes, 0, null);
+            return r;
         }
     }
 }

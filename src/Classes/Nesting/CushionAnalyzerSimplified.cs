@@ -90,9 +90,9 @@ namespace AlsaTec.Classes.Nesting
                                 Log($"  [CACHE HIT] {key} = {value:F3}");
                             }
 
-                            // Results are keyed by panel name only. The inner map for each name is
-                            // filled by rotation pair (r1, r2).
-                            AddCushion(results, panel.PanelName, panel.PanelName, dir, r1, r2, value);
+                            // Results are keyed by "name|size", as the groups are. The inner map for
+                            // each is filled by rotation pair (r1, r2).
+                            AddCushion(results, panel.PanelName + "|" + panel.ParentSize, panel.PanelName + "|" + panel.ParentSize, dir, r1, r2, value);
                         }
                     }
             });

@@ -235,7 +235,7 @@ namespace AlsaTec.Classes.Nesting
             long sheetH = Scale(sheet.SheetHeight);
 
             // find type info (we may be given panels missing typeInfo); try to find matching prototype
-            var typeInfo = typeInfos.FirstOrDefault(t => t.Prototype == pnl || t.Prototype.PanelName == pnl.PanelName);
+            var typeInfo = typeInfos.FirstOrDefault(t => t.Prototype == pnl || (t.Prototype.PanelName == pnl.PanelName && t.Prototype.PanelWidth == pnl.PanelWidth && t.Prototype.PanelHeight == pnl.PanelHeight));
             if (typeInfo == null)
             {
                 // create a dummy prototype-based type info

@@ -366,7 +366,7 @@ namespace AlsaTec.Classes.Nesting
                     angle = 0;
 
                     // Vertical overflow check
-                    if (proposedY_sheet + last_height > sheetH)
+                    if (proposedY_sheet + pHeight > sheetH)
                         return false; // no room on this sheet
                 }
 

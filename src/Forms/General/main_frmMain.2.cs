@@ -536,6 +536,30 @@ namespace AlsaTec.Forms.General
         {
             frmManageNestingProfile frm = new frmManageNestingProfile();
             frm.ShowDialog();
+            LoadNestingProfiles();
+            if (nest != null)
+            {
+                nest.SelectedProfile = ProfilesData[Math.Min(SettingsManager.Current.SelectedNestingProfile, ProfilesData.Count - 1)];
+            }
+        }
+        private void Nesting_btnBulkRotationSet_Click( object sender, EventArgs e )
+        {
+            if (nest == null || nest.CurrentStep != CurrentNestingStep.Step02_Loaded)
+            {
+                MessageBox.Show( "Media Nesting data not Loaded. Load Media Nesting Data to set Rotations", "Data Not Loaded", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            using (frmBulkRotation frm = new frmBulkRotation())
+            {
+                if (frm.ShowDialog() == DialogResult.OK)
+                {
+                    var angles = new[] { frm.cbxAngle0, frm.cbxAngle90, frm.cbxAngle180, frm.cbxAngle270 }.Where( c => c.Checked ).Select( c => int.Parse( c.Text.TrimEnd( '°' ) ) ).ToList();
+                    foreach (User_Controls.NestingItemViewer v in nesting_flpMediaNestingItems.Controls)
+                    {
+                        v.SetNesting( frm.NestingType, angles );
+                    }
+                }
+            }
         }
         /// <summary>
         /// Builds a fresh nesting session from the current input label and settings. This replaces

@@ -727,6 +727,7 @@ namespace AlsaTec.Forms.General
             this.nesting_btnBulkRotationSet.TabIndex = 6;
             this.nesting_btnBulkRotationSet.Tag = "mn";
             this.nesting_btnBulkRotationSet.Text = "Bulk Rotation";
+            this.nesting_btnBulkRotationSet.Click += new System.EventHandler(this.Nesting_btnBulkRotationSet_Click);
             // 
             // nesting_btnPerformMediaNesting
             // 
