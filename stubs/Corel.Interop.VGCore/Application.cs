@@ -140,22 +140,53 @@ namespace Corel.Interop.VGCore
         public void EndCommandGroup() { }
         public void ToFitSelection() { }
 
-        /// <summary>Writes the selection as a white JPEG of its size at the asked resolution, with the outlines drawn.</summary>
+        /// <summary>Writes the selection at its size with the outlines drawn: JPEG or TIFF white at the asked resolution, PDF or EPS as vector paths in points.</summary>
         public void Export(string FileName, cdrFilter Filter, cdrExportRange Range, StructExportOptions Options)
         {
             if (sel.Count == 0)
                 throw new System.InvalidOperationException("Nothing is selected to export.");
             var b = ((ShapeClass)Selection()).Box();
+            var outlines = sel.SelectMany(s => s.Outlines()).ToList();
+            if (Filter == cdrFilter.cdrPDF || Filter == cdrFilter.cdrEPS)
+            {
+                File.WriteAllText(FileName, Vector(Filter == cdrFilter.cdrPDF, b, outlines), System.Text.Encoding.ASCII);
+                return;
+            }
             int rx = Options.ResolutionX, ry = Options.ResolutionY;
             using (var bmp = new System.Drawing.Bitmap(System.Math.Max(1, (int)System.Math.Round((b[2] - b[0]) * rx)), System.Math.Max(1, (int)System.Math.Round((b[3] - b[1]) * ry))))
             using (var g = System.Drawing.Graphics.FromImage(bmp))
             {
                 g.Clear(System.Drawing.Color.White);
-                foreach (var o in sel.SelectMany(s => s.Outlines()))
+                foreach (var o in outlines)
                     g.DrawPolygon(System.Drawing.Pens.Black, o.Select(p => new System.Drawing.PointF((float)((p[0] - b[0]) * rx), (float)((b[3] - p[1]) * ry))).ToArray());
                 bmp.SetResolution(rx, ry);
-                bmp.Save(FileName, ImageFormat.Jpeg); // cdrJPEG is the only filter the program names
+                bmp.Save(FileName, Filter == cdrFilter.cdrTIFF ? ImageFormat.Tiff : ImageFormat.Jpeg);
             }
+        }
+
+        /// <summary>A one-page PDF or an EPS of the box's size in points, the outlines stroked.</summary>
+        static string Vector(bool pdf, double[] b, List<List<double[]>> outlines)
+        {
+            var inv = System.Globalization.CultureInfo.InvariantCulture;
+            string P(double[] p) => string.Format(inv, "{0:0.###} {1:0.###} ", (p[0] - b[0]) * 72, (p[1] - b[1]) * 72);
+            double w = (b[2] - b[0]) * 72, h = (b[3] - b[1]) * 72;
+            var paths = string.Concat(outlines.Select(o => pdf
+                ? P(o[0]) + "m " + string.Concat(o.Skip(1).Select(p => P(p) + "l ")) + "h S\n"
+                : "newpath " + P(o[0]) + "moveto " + string.Concat(o.Skip(1).Select(p => P(p) + "lineto ")) + "closepath stroke\n"));
+            if (!pdf)
+                return $"%!PS-Adobe-3.0 EPSF-3.0\n%%BoundingBox: 0 0 {System.Math.Ceiling(w)} {System.Math.Ceiling(h)}\n%%EndComments\n{paths}showpage\n%%EOF\n";
+            var objs = new[] { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>", string.Format(inv, "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 {0:0.###} {1:0.###}] /Contents 4 0 R >>", w, h), $"<< /Length {paths.Length} >>\nstream\n{paths}endstream" };
+            var doc = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objs.Length; i++)
+            {
+                offsets.Add(doc.Length);
+                doc.Append($"{i + 1} 0 obj\n{objs[i]}\nendobj\n");
+            }
+            int xref = doc.Length;
+            doc.Append($"xref\n0 {objs.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(o => doc.Append($"{o:D10} 00000 n \n"));
+            return doc.Append($"trailer\n<< /Size {objs.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF\n").ToString();
         }
     }
 

@@ -13,7 +13,7 @@ namespace Corel.Interop.VGCore
 
     public enum cdrAlignType { cdrAlignHCenter, cdrAlignVCenter, cdrAlignBottom }
 
-    public enum cdrFilter { cdrJPEG }
+    public enum cdrFilter { cdrJPEG, cdrPDF, cdrEPS, cdrTIFF }
 
     public enum cdrExportRange { cdrCurrentSelection, cdrSelection }
 

@@ -448,6 +448,105 @@ namespace AlsaTec.Forms.General
                 MessageBox.Show( "You must solve DPI Limit before exporting file(s).", "Values Exceeding DPI Limit", MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
         }
+        private void Export_btnGeneratePdf_Click( object sender, EventArgs e )
+        {
+            GenerateExport( cdrFilter.cdrPDF );
+        }
+        private void Export_btnGenerateEps_Click( object sender, EventArgs e )
+        {
+            GenerateExport( cdrFilter.cdrEPS );
+        }
+        private void Export_btnGenerateTiff_Click( object sender, EventArgs e )
+        {
+            GenerateExport( cdrFilter.cdrTIFF );
+        }
+        private void Export_btnPerformExporting_Click( object sender, EventArgs e )
+        {
+            GenerateExport( cdrFilter.cdrJPEG, cdrFilter.cdrPDF, cdrFilter.cdrEPS, cdrFilter.cdrTIFF );
+        }
+        /// <summary>
+        /// The checks of the JPG button, then the export in the given formats.
+        /// </summary>
+        private void GenerateExport( params cdrFilter[] filters )
+        {
+            if (export == null || export.CurrentStep == CurrentExportingStep.Step00_NotStarted)
+            {
+                MessageBox.Show( "Export File not Loaded. Process the File first", "File not Loaded", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            if (!export.UnderDPILimit)
+            {
+                MessageBox.Show( "You must solve DPI Limit before exporting file(s).", "Values Exceeding DPI Limit", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            export.SaveOutput( filters );
+        }
+        private void Export_btnAllowedInfo_Click( object sender, EventArgs e )
+        {
+            if (export == null || export.CurrentStep == CurrentExportingStep.Step00_NotStarted)
+            {
+                MessageBox.Show( "Images can be at most " + clsExport.MaxImagePixels + " pixels a side. Process a File to see its DPI Limit.", "DPI Limit", MessageBoxButtons.OK, MessageBoxIcon.Information );
+                return;
+            }
+            MessageBox.Show( $"Images can be at most {clsExport.MaxImagePixels} pixels a side. The largest shape is {export.LargestSide:0.##} in, so the highest Resolution allowed is {export.MaxAllowedDPI} DPI (now {export.Resolution} DPI).", "DPI Limit", MessageBoxButtons.OK, export.UnderDPILimit ? MessageBoxIcon.Information : MessageBoxIcon.Warning );
+        }
+        private void Export_btnProcessFile_Click( object sender, EventArgs e )
+        {
+            if (export == null || !File.Exists( export.InputCDRFile ))
+            {
+                MessageBox.Show( "No file selected for Exporting.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            if (export.CurrentStep != CurrentExportingStep.Step00_NotStarted)
+            {
+                if (MessageBox.Show( "File has already been loaded. Do you want to Reset and Process it again?", "Confirm Again", MessageBoxButtons.YesNo, MessageBoxIcon.Question ) != DialogResult.Yes)
+                    return;
+                InitalizeExporting( null, export.IsDirectExport );
+            }
+            export.LoadExportData();
+        }
+        private void Export_btnChangeCDRFile_Click( object sender, EventArgs e )
+        {
+            using (OpenFileDialog Ofd = new OpenFileDialog { Filter = "CDR File|*.cdr" })
+            {
+                if (Ofd.ShowDialog() == DialogResult.OK)
+                {
+                    InitalizeExporting( Ofd.FileName, false );
+                }
+            }
+        }
+        private void Export_btnChangeOutputFolder_Click( object sender, EventArgs e )
+        {
+            using (FolderBrowserDialog fbd = new FolderBrowserDialog())
+            {
+                if (fbd.ShowDialog() == DialogResult.OK)
+                {
+                    export_llblOutputFolder.Text = fbd.SelectedPath;
+                    if (export != null)
+                        export.OutputFolder = fbd.SelectedPath;
+                }
+            }
+        }
+        private void Export_btnGenerateBill_Click( object sender, EventArgs e )
+        {
+            if (export == null || export.CurrentStep == CurrentExportingStep.Step00_NotStarted || !Directory.Exists( export.OutputFolder ))
+            {
+                MessageBox.Show( "Process a File and select an Output Folder before generating the Bill.", "Bill not Generated", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            MessageBox.Show( "Bill generated at:\n" + export.SaveBill(), "Bill Generated", MessageBoxButtons.OK, MessageBoxIcon.Information );
+        }
+        private void Export_btnGotoHotFolder_Click( object sender, EventArgs e )
+        {
+            if (!Directory.Exists( export_llblOutputFolder.Text ))
+            {
+                MessageBox.Show( "Select an Output Folder first.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            // The exported files become the hot folder's input.
+            hot_llblSourceFolderPath.Text = export_llblOutputFolder.Text;
+            this.ChangeTabIndex( 4 );
+        }
         private void Nesting_btnProcessCDRFile_Click( object sender, EventArgs e )
         {
             string _testingpath = @"D:\Project Raw Data\Order Management\Corel Draw\Testing Files\Nesting Samples\n_input_10_2_4.cdr";
@@ -583,7 +682,31 @@ namespace AlsaTec.Forms.General
         /// </summary>
         private void InitalizeExporting( string inputCDRFile, bool isDirectExport )
         {
-            throw new NotImplementedException();
+            // A null input keeps the file that the label already names, as the hand-offs set it;
+            // the reset clears both labels, so they are put back.
+            string input = inputCDRFile ?? export_llblInputCDRFile.Text, output = export_llblOutputFolder.Text;
+            ResetForm( false, false, false, true, false );
+            export_llblInputCDRFile.Text = input;
+            export_llblOutputFolder.Text = output;
+            export = new clsExport
+            {
+                InputCDRFile = input,
+                OutputFolder = output,
+                IsDirectExport = isDirectExport,
+                rtbLog = this.main_rtbLog,
+                lblCurrentStep = this.main_lblCurrentStep,
+                pbrProgress = this.export_pbrProgress,
+                export_pnlMain = this.export_pnlMain,
+                export_flpPreviewData = this.export_flpPreviewData,
+                nudExportResolution = this.export_nudExportResolution,
+                btnNumberOfFiles = this.export_btnNumberOfFiles,
+                txtTotalWidth = this.export_txtTotalWidth,
+                btnTotalLength = this.export_btnTotalLength,
+                btnTotalMediaUsage = this.export_btnTotalMediaUsage,
+                btnTotalSquareFeet = this.export_btnTotalSquareFeet,
+            };
+            export_btnTotalSquareFeet.Text = "0";
+            main_lblCurrentStep.Text = CurrentExportingStep.Step01_NotLoaded.ToString();
         }
         private void Nesting_btnChangeCDRFile_Click( object sender, EventArgs e )
         {

@@ -1009,6 +1009,7 @@ namespace AlsaTec.Forms.General
             this.export_btnAllowedInfo.TabIndex = 3;
             this.export_btnAllowedInfo.Tag = "mn";
             this.export_btnAllowedInfo.Text = "Allowed Info";
+            this.export_btnAllowedInfo.Click += new System.EventHandler(this.Export_btnAllowedInfo_Click);
             // 
             // export_flpButtons02
             // 
@@ -1033,6 +1034,7 @@ namespace AlsaTec.Forms.General
             this.export_btnProcessFile.TabIndex = 0;
             this.export_btnProcessFile.Tag = "mb";
             this.export_btnProcessFile.Text = "Process File";
+            this.export_btnProcessFile.Click += new System.EventHandler(this.Export_btnProcessFile_Click);
             // 
             // export_btnPerformExporting
             // 
@@ -1041,6 +1043,7 @@ namespace AlsaTec.Forms.General
             this.export_btnPerformExporting.TabIndex = 1;
             this.export_btnPerformExporting.Tag = "mb";
             this.export_btnPerformExporting.Text = "Perform Exporting";
+            this.export_btnPerformExporting.Click += new System.EventHandler(this.Export_btnPerformExporting_Click);
             // 
             // export_btn09
             // 
@@ -1067,6 +1070,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGeneratePdf.TabIndex = 4;
             this.export_btnGeneratePdf.Tag = "mb";
             this.export_btnGeneratePdf.Text = "PDF";
+            this.export_btnGeneratePdf.Click += new System.EventHandler(this.Export_btnGeneratePdf_Click);
             // 
             // export_btnGenerateTiff
             // 
@@ -1075,6 +1079,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGenerateTiff.TabIndex = 5;
             this.export_btnGenerateTiff.Tag = "mb";
             this.export_btnGenerateTiff.Text = "TIFF";
+            this.export_btnGenerateTiff.Click += new System.EventHandler(this.Export_btnGenerateTiff_Click);
             // 
             // export_btnGenerateEps
             // 
@@ -1083,6 +1088,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGenerateEps.TabIndex = 6;
             this.export_btnGenerateEps.Tag = "mb";
             this.export_btnGenerateEps.Text = "EPS";
+            this.export_btnGenerateEps.Click += new System.EventHandler(this.Export_btnGenerateEps_Click);
             // 
             // export_btnGenerateBill
             // 
@@ -1091,6 +1097,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGenerateBill.TabIndex = 7;
             this.export_btnGenerateBill.Tag = "mn";
             this.export_btnGenerateBill.Text = "Bill";
+            this.export_btnGenerateBill.Click += new System.EventHandler(this.Export_btnGenerateBill_Click);
             // 
             // export_btnGotoHotFolder
             // 
@@ -1099,6 +1106,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGotoHotFolder.TabIndex = 8;
             this.export_btnGotoHotFolder.Tag = "mn";
             this.export_btnGotoHotFolder.Text = "Go to Hot Folder";
+            this.export_btnGotoHotFolder.Click += new System.EventHandler(this.Export_btnGotoHotFolder_Click);
             // 
             // export_flpButtons01
             // 
@@ -1140,6 +1148,7 @@ namespace AlsaTec.Forms.General
             this.export_btnChangeCDRFile.TabIndex = 2;
             this.export_btnChangeCDRFile.Tag = "mn";
             this.export_btnChangeCDRFile.Text = "Change";
+            this.export_btnChangeCDRFile.Click += new System.EventHandler(this.Export_btnChangeCDRFile_Click);
             // 
             // export_btn02
             // 
@@ -1167,6 +1176,7 @@ namespace AlsaTec.Forms.General
             this.export_btnChangeOutputFolder.TabIndex = 5;
             this.export_btnChangeOutputFolder.Tag = "mn";
             this.export_btnChangeOutputFolder.Text = "Change";
+            this.export_btnChangeOutputFolder.Click += new System.EventHandler(this.Export_btnChangeOutputFolder_Click);
             // 
             // export_pbrProgress
             // 
