@@ -896,15 +896,15 @@ namespace AlsaTec.Classes.VDP
                     if (j == 0)
                     {
                         // The first row is placed from the canvas top down by half its group
-                        // height plus the large margin; later rows step down by the previous
-                        // group's full height (TempY) plus the large margin, so rows of different
-                        // heights do not overlap.
+                        // height plus the large margin; later rows step down by half the previous
+                        // group's height (TempY), the large margin and half this group's height,
+                        // as positions are centres, so rows of different heights do not overlap.
                         PosY -= (iHeight / 2 + Big_Difference);
                         TempY = iHeight;
                     }
                     else
                     {
-                        PosY -= (TempY + Big_Difference);
+                        PosY -= (TempY / 2 + Big_Difference + iHeight / 2);
                         TempY = iHeight;
                     }
 

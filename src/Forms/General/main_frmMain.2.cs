@@ -270,7 +270,7 @@ namespace AlsaTec.Forms.General
                         variable_llblExcelFile.Text = mgr.ExcelLabelData.FilePath;
                         variable_lblExcelFileInfo.Text = mgr.ExcelLabelData.GetSelectedDataInfo();
                     }
-                    InitializeCDRManager( frm.InputCDRPath, "" );
+                    InitializeCDRManager( frm.InputCDRPath, frm.OrderID );
                     this.Enabled = true;
                     // Loading starts through the Load button's handler, so it goes through that
                     // handler's null, busy and spreadsheet checks.

@@ -1,0 +1,130 @@
+using AlsaTec.Classes.Settings;
+using AlsaTec.User_Controls;
+using Newtonsoft.Json.Linq;
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AlsaTec.Tests
+{
+    public class VdpTests
+    {
+        const string Order = "ORDER#";
+
+        /// <summary>
+        /// Two size groups S (10x14 panel) and M (14x22 panel), each a panel holding a name, a
+        /// number and the order placeholder, plus the size label.
+        /// </summary>
+        static string WriteCdr()
+        {
+            string Group(string size, double x, double w, double h) =>
+                $@"{{""type"":""group"",""children"":[
+                  {{""type"":""rect"",""name"":""Front"",""x"":{x},""y"":5,""w"":{w},""h"":{h},""powerclip"":[
+                    {{""type"":""text"",""x"":{x + 2},""y"":{h},""w"":6,""h"":1,""text"":""NAME"",""align"":""Center""}},
+                    {{""type"":""text"",""x"":{x + 3},""y"":9,""w"":2,""h"":2,""text"":""00"",""align"":""Center""}},
+                    {{""type"":""text"",""x"":{x + 2},""y"":6,""w"":6,""h"":0.5,""text"":""{Order}"",""align"":""Center""}}]}},
+                  {{""type"":""text"",""x"":{x},""y"":3,""w"":1,""h"":1,""text"":""{size}"",""align"":""Center""}}]}}";
+            string path = Workbooks.TempPath("vdp-" + Guid.NewGuid().ToString("N") + ".cdr");
+            File.WriteAllText(path, $@"{{""pages"":[{{""name"":""Page 1"",""width"":60,""height"":40,""shapes"":[{Group("S", 5, 10, 14)},{Group("M", 25, 14, 22)}]}}]}}");
+            return path;
+        }
+
+        static string WriteXlsx(string name, params string[] headers) =>
+            Workbooks.Write(Workbooks.TempPath(name), ("Players", new[]
+            {
+                headers, new[] { "Ann", "7" }, new[] { "Ben", "10" }, new[] { "Cal", "23" },
+            }, null));
+
+        static T Find<T>(Control parent, string name) where T : Control => (T)parent.Controls.Find(name, true).Single();
+
+        static MainWindow Open()
+        {
+            SettingsManager.Current.VdmDelay = 0;
+            SettingsManager.Current.FixedFieldName = Order;
+            SettingsManager.Current.CanvasWidth = 100;
+            SettingsManager.Current.CanvasHeight = 200;
+            SettingsManager.Current.Margin01 = 1;
+            SettingsManager.Current.Margin02 = 2;
+            var main = new MainWindow();
+            main.Click("main_btnSelectVariableData");
+            return main;
+        }
+
+        /// <summary>Answers frmNewProject (and, with an Excel file, frmExcelFileSelector and its file dialog).</summary>
+        static object[] NewProject(string cdr, string xlsx) => new object[]
+        {
+            (Action<Form>)(f =>
+            {
+                Find<TextBox>(f, "txtInputCDR").Text = cdr;
+                Find<TextBox>(f, "txtOrderID").Text = "A-1001";
+                if (xlsx != null) Find<Button>(f, "btnSelectExcel").PerformClick();
+                Find<Button>(f, "btnCreateProject").PerformClick();
+            }),
+            (Action<Form>)(f => { Find<Button>(f, "btnBrowse").PerformClick(); Find<Button>(f, "btnOK").PerformClick(); }),
+            Dialogs.ChooseFile(xlsx),
+        };
+
+        static bool Loaded(MainWindow main) => MainWindow.WaitUntil(() => main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls.Count == 2
+            && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled && main.Get<Button>("main_lblCurrentStep").Text == "Step 02: Project Files Loaded");
+
+        static bool Saved(MainWindow main) => MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step 05: Output File Created"
+            && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled);
+
+        static List<DataMapper> Mappers(MainWindow main) => Dialogs.All(main.Get<FlowLayoutPanel>("variable_flpShirtsData")).OfType<DataMapper>().ToList();
+
+        /// <summary>The copies in the saved file: name, texts front to back, and the box (left, bottom, right, top).</summary>
+        static List<(string Name, string[] Texts, double[] Box)> Copies(string path) =>
+            JObject.Parse(File.ReadAllText(path))["pages"][0]["shapes"].Where(s => (string)s["type"] == "group").Select(s =>
+            {
+                var kids = s["children"].ToList();
+                return ((string)s["name"], kids.SelectMany(k => k["powerclip"] ?? new JArray()).Select(t => (string)t["text"]).ToArray(),
+                    new[] { kids.Min(k => (double)k["x"]), kids.Min(k => (double)k["y"]), kids.Max(k => (double)k["x"] + (double)k["w"]), kids.Max(k => (double)k["y"] + (double)k["h"]) });
+            }).ToList();
+
+        [Fact]
+        public void NewProjectLoadMapApplyWritesPlayersAndOrderIdToOutput()
+        {
+            string cdr = WriteCdr(), xlsx = WriteXlsx("vdp-players.xlsx", "Name", "Number");
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(cdr, xlsx)))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                string output = main.Get<LinkLabel>("variable_llblOuputCDRFile").Text;
+                Assert.NotEqual(cdr, output);
+
+                // Preview of a group opens frmPreview.
+                Find<Button>(main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls[0], "btnPreview").PerformClick();
+                Assert.Contains(dialogs.Shown, s => s.StartsWith("Preview"));
+
+                // Apply is refused while the placeholder is neither mapped nor kept.
+                foreach (var dm in Mappers(main).Where(d => d.SourceData.Content != Order))
+                    Find<ComboBox>(dm, "cboExcelData").SelectedItem = dm.SourceData.Content == "NAME" ? "Name" : "Number";
+                main.Click("variable_btnApplyNesting");
+                Assert.Contains("Data Not Mapped: All Data must be mapped before applying Nesting", dialogs.Shown);
+
+                foreach (var dm in Mappers(main).Where(d => d.SourceData.Content == Order))
+                    Find<CheckBox>(dm, "cbxSetMapping").Checked = false;
+                var mapping = main.Get<Label>("variable_lblShirtMappingDetail");
+                Assert.Equal("2 of 2 Group Data have been Mapped. (Total Quantity:6)", mapping.Text);
+                Assert.Equal(Color.FromArgb(7, 81, 176), mapping.BackColor);
+
+                main.Click("variable_btnApplyNesting");
+                Assert.True(Saved(main));
+
+                var copies = Copies(output);
+                Assert.Equal(6, copies.Count);
+                Assert.Equal(new[] { "Ann", "7", "A-1001", "Ben", "10", "A-1001", "Cal", "23", "A-1001" },
+                    copies.Where(c => c.Name.Contains("_S_")).OrderBy(c => c.Name).SelectMany(c => c.Texts));
+                Assert.Contains(copies, c => c.Name == "004_Grp_001_M_7");
+                // The M row, below the S row, stays clear of it by the large margin.
+                double sBottom = copies.Where(c => c.Name.Contains("_S_")).Min(c => c.Box[1]);
+                Assert.True(copies.Where(c => c.Name.Contains("_M_")).Max(c => c.Box[3]) <= sBottom - 2 + 0.5);
+            }
+        }
+    }
+}
