@@ -11,16 +11,19 @@ namespace AlsaTec.Tests
 {
     public class ExportTests
     {
-        // A nested page: a paired group (10 x 24 with its size label), two sleeves (6 x 8) and a
-        // collar (4 x 2), spread over 1..24 across and 1..25 up: 23 x 24 in of media.
+        // A nested page as nesting saves it: the size group M holding a pair (10 x 24), two sleeves
+        // (6 x 8), a collar (4 x 2) and its size label, spread over 1..24 across and 1..25 up
+        // (23 x 24 in of media), and the sheet's border.
         const string Nested = @"{""pages"":[{""name"":""Page 1"",""width"":40,""height"":30,""shapes"":[
-            {""type"":""group"",""name"":""Pair_1"",""children"":[
-              {""type"":""rect"",""name"":""Front"",""x"":1,""y"":1,""w"":10,""h"":12},
-              {""type"":""rect"",""name"":""Back"",""x"":1,""y"":13,""w"":10,""h"":12},
+            {""type"":""group"",""name"":""M"",""children"":[
+              {""type"":""group"",""name"":""Pair_1"",""children"":[
+                {""type"":""rect"",""name"":""Front"",""x"":1,""y"":1,""w"":10,""h"":12},
+                {""type"":""rect"",""name"":""Back"",""x"":1,""y"":13,""w"":10,""h"":12}]},
+              {""type"":""rect"",""name"":""Sleeve_L"",""x"":12,""y"":1,""w"":6,""h"":8},
+              {""type"":""rect"",""name"":""Sleeve_R"",""x"":12,""y"":10,""w"":6,""h"":8},
+              {""type"":""curve"",""name"":""Collar"",""x"":20,""y"":1,""w"":4,""h"":2,""points"":[[0,0],[4,0],[2,2]]},
               {""type"":""text"",""name"":""Size"",""x"":2,""y"":2,""w"":1,""h"":1,""text"":""M""}]},
-            {""type"":""rect"",""name"":""Sleeve_L"",""x"":12,""y"":1,""w"":6,""h"":8},
-            {""type"":""rect"",""name"":""Sleeve_R"",""x"":12,""y"":10,""w"":6,""h"":8},
-            {""type"":""curve"",""name"":""Collar"",""x"":20,""y"":1,""w"":4,""h"":2,""points"":[[0,0],[4,0],[2,2]]}]}]}";
+            {""type"":""rect"",""name"":""Sheet1"",""x"":0,""y"":0,""w"":30,""h"":30}]}]}";
 
         static string Dir()
         {
@@ -58,6 +61,7 @@ namespace AlsaTec.Tests
                 Assert.Equal("23", main.Get<TextBox>("export_txtTotalWidth").Text);
                 Assert.Equal("24", main.Get<Button>("export_btnTotalLength").Text);
                 Assert.Equal("62.32%", main.Get<Button>("export_btnTotalMediaUsage").Text); // (240 + 48 + 48 + 8) / (23 * 24)
+                Assert.StartsWith("Pair_1 M", main.Get<FlowLayoutPanel>("export_flpPreviewData").Controls[0].Text);
                 Assert.Equal("3.83", main.Get<Button>("export_btnTotalSquareFeet").Text); // 23 * 24 / 144
                 Assert.Equal(4, main.Get<FlowLayoutPanel>("export_flpPreviewData").Controls.Count);
 
@@ -140,7 +144,7 @@ namespace AlsaTec.Tests
                 Assert.True(WaitStep(main, "Step02_Loaded"));
                 Assert.Equal("1", main.Get<Button>("export_btnNumberOfFiles").Text);
                 Assert.Equal("100%", main.Get<Button>("export_btnTotalMediaUsage").Text);
-                Assert.Contains("Pair_1 M", main.Get<FlowLayoutPanel>("export_flpPreviewData").Controls[0].Text);
+                Assert.Contains("M M", main.Get<FlowLayoutPanel>("export_flpPreviewData").Controls[0].Text);
             }
         }
     }

@@ -115,21 +115,22 @@ namespace AlsaTec.Classes.Export
                 var shapes = new List<NestedShapes>();
                 foreach (Shape s in doc.ActivePage.Shapes)
                 {
-                    // A VDP page's size groups are its groups; every shape on a nested page is a
-                    // placed panel.
-                    if (IsDirectExport && s.Type != cdrShapeType.cdrGroupShape) continue;
-                    Shape label = s.Shapes.Cast<Shape>().LastOrDefault(c => c.Type == cdrShapeType.cdrTextShape);
-                    shapes.Add(new NestedShapes
+                    // A VDP page's size groups are its groups. On a nested page the size groups
+                    // hold the placed panels and pairs; the sheet borders nesting draws are not
+                    // exported.
+                    if (IsDirectExport)
                     {
-                        Width = s.SizeWidth,
-                        Height = s.SizeHeight,
-                        PositionX = s.PositionX,
-                        PositionY = s.PositionY,
-                        PanelName = s.Name,
-                        SourceSize = label?.Text.get_Contents(cdrTextFrames.cdrNativeText) ?? "",
-                        SourceShape = s,
-                        SourceImage = Preview(s),
-                    });
+                        if (s.Type == cdrShapeType.cdrGroupShape) shapes.Add(Read(s, s));
+                    }
+                    else if (s.Type != cdrShapeType.cdrGroupShape)
+                    {
+                        if (!s.Name.StartsWith("Sheet")) shapes.Add(Read(s, null));
+                    }
+                    else
+                    {
+                        foreach (Shape c in s.Shapes)
+                            if (c.Type != cdrShapeType.cdrTextShape) shapes.Add(Read(c, s));
+                    }
                 }
                 if (shapes.Count == 0) throw new InvalidDataException(IsDirectExport ? "No size groups found in the file." : "No shapes found in the file.");
                 ExportShapes = shapes;
@@ -157,6 +158,25 @@ namespace AlsaTec.Classes.Export
                 UpdateLog(ExceptionReader.GetExceptionMessage(ex, "Loading Export File"));
                 SetStep(CurrentExportingStep.Step01_NotLoaded);
             }
+        }
+
+        /// <summary>
+        /// One shape to export, its size label the last text directly inside the size group.
+        /// </summary>
+        private NestedShapes Read(Shape s, Shape sizeGroup)
+        {
+            Shape label = sizeGroup?.Shapes.Cast<Shape>().LastOrDefault(c => c.Type == cdrShapeType.cdrTextShape);
+            return new NestedShapes
+            {
+                Width = s.SizeWidth,
+                Height = s.SizeHeight,
+                PositionX = s.PositionX,
+                PositionY = s.PositionY,
+                PanelName = s.Name,
+                SourceSize = label?.Text.get_Contents(cdrTextFrames.cdrNativeText) ?? "",
+                SourceShape = s,
+                SourceImage = Preview(s),
+            };
         }
 
         /// <summary>
