@@ -71,8 +71,14 @@ namespace AlsaTec.Tests
         static bool Loaded(MainWindow main) => MainWindow.WaitUntil(() => main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls.Count == 2
             && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled && main.Get<Button>("main_lblCurrentStep").Text == "Step 02: Project Files Loaded");
 
-        static bool Saved(MainWindow main) => MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step 05: Output File Created"
-            && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled);
+        /// <summary>Waits for the saving thread's last log line, then lets its last Invoke run.</summary>
+        static bool Saved(MainWindow main)
+        {
+            bool saved = MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step 05: Output File Created"
+                && main.Get<RichTextBox>("main_rtbLog").Lines.Last().Contains("Total Time Spent : "));
+            MainWindow.WaitUntil(() => false, 1);
+            return saved;
+        }
 
         static List<DataMapper> Mappers(MainWindow main) => Dialogs.All(main.Get<FlowLayoutPanel>("variable_flpShirtsData")).OfType<DataMapper>().ToList();
 
@@ -124,6 +130,84 @@ namespace AlsaTec.Tests
                 // The M row, below the S row, stays clear of it by the large margin.
                 double sBottom = copies.Where(c => c.Name.Contains("_S_")).Min(c => c.Box[1]);
                 Assert.True(copies.Where(c => c.Name.Contains("_M_")).Max(c => c.Box[3]) <= sBottom - 2 + 0.5);
+            }
+        }
+        [Fact]
+        public void WithoutExcelAsksThenKeepsTextsAndCountsRowsMapped()
+        {
+            string cdr = WriteCdr();
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(cdr, null)[0], DialogResult.Yes))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                Assert.Contains("Confirm Proceeding: No Excel File Loaded.\nDo you want to proceed without Excel Sheet?", dialogs.Shown);
+                var mapping = main.Get<Label>("variable_lblShirtMappingDetail");
+                Assert.Equal("2 of 2 Group Data have been Mapped. (Total Quantity:2)", mapping.Text);
+                Assert.Equal(Color.FromArgb(7, 81, 176), mapping.BackColor);
+
+                main.Click("variable_btnApplyNesting");
+                Assert.True(Saved(main));
+                var copies = Copies(main.Get<LinkLabel>("variable_llblOuputCDRFile").Text);
+                Assert.Equal(new[] { "001_Grp_001_S", "002_Grp_001_M" }, copies.Select(c => c.Name).OrderBy(n => n));
+                Assert.All(copies, c => Assert.Equal(new[] { "NAME", "00", "A-1001" }, c.Texts));
+            }
+        }
+
+        [Fact]
+        public void ChangingExcelStoresBeforeLoadReloadsRowsWhenLoadedAndIsRefusedOnceSaved()
+        {
+            string cdr = WriteCdr(), first = WriteXlsx("vdp-first.xlsx", "Name", "Number"), second = WriteXlsx("vdp-second.xlsx", "Player", "No");
+            var answers = NewProject(cdr, first);
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(cdr, null)[0], DialogResult.No, answers[1], answers[2], DialogResult.OK, answers[1], Dialogs.ChooseFile(second), DialogResult.OK, DialogResult.Yes))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.Equal("New Project Created", main.Get<Button>("main_lblCurrentStep").Text);
+                main.Click("variable_btnChangeExcelFile");
+                Assert.Equal(first, main.Get<LinkLabel>("variable_llblExcelFile").Text);
+                Assert.Empty(main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls);
+
+                main.Click("variable_btnLoad");
+                Assert.True(Loaded(main));
+                main.Click("variable_btnGotoMediaFItting");
+                Assert.Contains("Error: You must create variations before going to Media Nesting", dialogs.Shown);
+                main.Click("variable_btnChangeExcelFile");
+                Assert.True(MainWindow.WaitUntil(() => Mappers(main).Count == 6 && Mappers(main).All(d => Find<ComboBox>(d, "cboExcelData").Items.Contains("Player"))
+                    && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled));
+
+                foreach (var dm in Mappers(main))
+                    Find<CheckBox>(dm, "cbxSetMapping").Checked = false;
+                main.Click("variable_btnApplyNesting");
+                Assert.True(Saved(main));
+                main.Click("variable_btnChangeExcelFile");
+                Assert.Contains(dialogs.Shown, s => s.StartsWith("Can't Change Exce File: "));
+
+                // Loaded again and applied again on the same project, the output is saved once.
+                main.Click("variable_btnLoad");
+                Assert.True(Loaded(main));
+                foreach (var dm in Mappers(main))
+                    Find<CheckBox>(dm, "cbxSetMapping").Checked = false;
+                var log = main.Get<RichTextBox>("main_rtbLog");
+                log.Clear();
+                main.Click("variable_btnApplyNesting");
+                Assert.True(Saved(main));
+                Assert.Single(log.Lines, l => l.EndsWith("Output File Sucessfully Generated"));
+            }
+        }
+        [Fact]
+        public void SaveWritesTheLoadedProjectAndThenApplyOnlyLogs()
+        {
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(WriteCdr(), null)[0], DialogResult.Yes))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                main.Click("variable_btnSaveData");
+                Assert.True(Saved(main));
+                Assert.Equal(new[] { "NAME", "00", Order }, Copies(main.Get<LinkLabel>("variable_llblOuputCDRFile").Text).SelectMany(c => c.Texts).Distinct());
+                main.Click("variable_btnApplyNesting");
+                Assert.EndsWith("File already saved. You must start Processing from start to Perform Copying.", main.Get<RichTextBox>("main_rtbLog").Text);
             }
         }
     }

@@ -580,6 +580,9 @@ namespace AlsaTec.Classes.VDP
                             ucShirtManagers.Insert(0, sm);
                         }
                         flpShirtsData.Controls.AddRange(ucShirtManagers.ToArray());
+                        // Counted again with the rows in place; the rows' own loading reported
+                        // before they were added.
+                        Sm_MappingChanged(this, EventArgs.Empty);
                     }));
                 }
             }

@@ -350,7 +350,6 @@ namespace AlsaTec.Forms.General
                     if (mgr.IsAllShirtsMappedForNesting)
                     {
                         mgr.ApplyVDM();
-                        mgr.VDMFinishedSucessfully += Mgr_VDMFinishedSucessfully;
                     }
                     else
                     {

@@ -711,6 +711,7 @@ namespace AlsaTec.Forms.General
             // The handler is added on every call. Call this once per new mgr instance, or
             // Mgr_StepChanged runs once per subscription.
             mgr.StepChanged += Mgr_StepChanged;
+            mgr.VDMFinishedSucessfully += Mgr_VDMFinishedSucessfully;
             mgr.rtbLog = main_rtbLog;
             mgr.flpButtons = variable_flpButtons02;
             mgr.pbrProgress = variable_pbrProgress;
