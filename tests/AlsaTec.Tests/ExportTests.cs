@@ -1,9 +1,7 @@
-using AlsaTec.Forms.General;
 using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -125,26 +123,6 @@ namespace AlsaTec.Tests
                 Assert.Contains(dialogs.Shown, s => s.Contains("highest Resolution allowed is 1092 DPI (now 1200 DPI)")); // 65535 / 60
                 Assert.Empty(Directory.GetFiles(outDir));
                 Assert.Equal("Step02_Loaded", main.Get<Button>("main_lblCurrentStep").Text);
-            }
-        }
-
-        [Fact]
-        public void DirectExportTakesOnlyTheSizeGroups()
-        {
-            string dir = Dir(), cdr = Path.Combine(dir, "vdp.cdr"), outDir = Path.Combine(dir, "out");
-            File.WriteAllText(cdr, Nested);
-            using (new Dialogs())
-            using (var main = new MainWindow())
-            {
-                main.Click("main_btnSelectExport");
-                main.Get<LinkLabel>("export_llblInputCDRFile").Text = cdr;
-                main.Get<LinkLabel>("export_llblOutputFolder").Text = outDir;
-                typeof(main_frmMain).GetMethod("InitalizeExporting", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main.Form, new object[] { null, true });
-                main.Click("export_btnProcessFile");
-                Assert.True(WaitStep(main, "Step02_Loaded"));
-                Assert.Equal("1", main.Get<Button>("export_btnNumberOfFiles").Text);
-                Assert.Equal("100%", main.Get<Button>("export_btnTotalMediaUsage").Text);
-                Assert.Contains("M M", main.Get<FlowLayoutPanel>("export_flpPreviewData").Controls[0].Text);
             }
         }
     }

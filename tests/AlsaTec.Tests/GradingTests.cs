@@ -147,6 +147,23 @@ namespace AlsaTec.Tests
         }
 
         [Fact]
+        public void GradedFileGoesToVariableData()
+        {
+            using (NewProject(Cdr(BaseShirt)))
+                Assert.True(MainWindow.WaitUntil(() => Rows.Length == 2));
+            main.Click("grading_btnApplyGrading");
+            Assert.True(MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step04_FileSaved"));
+            string graded = main.Get<LinkLabel>("grading_llblOutputFile").Text;
+            using (new Dialogs(DialogResult.Yes, DialogResult.Yes))
+            {
+                main.Click("grading_btnGotoVDP");
+                Assert.True(MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step 02: Project Files Loaded"), Log);
+            }
+            Assert.Equal(graded, main.Get<LinkLabel>("variable_llblCDRFile").Text);
+            Assert.Equal(2, main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls.Count);
+        }
+
+        [Fact]
         public void FileWithAShapeOutsideAShirtGroupIsRefused()
         {
             using (var d = NewProject(Cdr("{\"type\":\"rect\",\"x\":1,\"y\":1,\"w\":2,\"h\":2}", BaseShirt)))

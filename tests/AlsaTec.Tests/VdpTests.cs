@@ -210,5 +210,34 @@ namespace AlsaTec.Tests
                 Assert.EndsWith("File already saved. You must start Processing from start to Perform Copying.", main.Get<RichTextBox>("main_rtbLog").Text);
             }
         }
-    }
+    
+        [Fact]
+        public void SavedOutputGoesToNestingAndToExport()
+        {
+            SettingsManager.Current.NestingProfilesData = new List<string> { "Test|60|60|0.1|True" };
+            SettingsManager.Current.SelectedNestingProfile = 0;
+            string outDir = Directory.CreateDirectory(Workbooks.TempPath("vdp-export-" + Guid.NewGuid().ToString("N"))).FullName;
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(WriteCdr(), null)[0], DialogResult.Yes, DialogResult.Yes, DialogResult.Yes, Dialogs.ChooseFile(Path.Combine(outDir, "Select Folder"))))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                main.Click("variable_btnSaveData");
+                Assert.True(Saved(main));
+                string output = main.Get<LinkLabel>("variable_llblOuputCDRFile").Text;
+
+                main.Click("variable_btnGotoMediaFItting");
+                Assert.True(MainWindow.WaitUntil(() => main.Get<Button>("main_lblCurrentStep").Text == "Step02_Loaded"));
+                Assert.Equal(output, main.Get<LinkLabel>("Nesting_lblNestingInput").Text);
+                Assert.Contains("2 Panels found in 2 Size Groups", main.Get<RichTextBox>("main_rtbLog").Text);
+
+                // Straight from VDP, the export takes the size groups themselves.
+                main.Click("main_btnSelectVariableData");
+                main.Click("variable_btnGotoExport");
+                Assert.True(MainWindow.WaitUntil(() => main.Get<Button>("export_btnNumberOfFiles").Text == "2" && main.Get<Panel>("export_pnlMain").Enabled));
+                Assert.Equal(output, main.Get<LinkLabel>("export_llblInputCDRFile").Text);
+                Assert.Equal(outDir, main.Get<LinkLabel>("export_llblOutputFolder").Text);
+            }
+        }
+}
 }
