@@ -730,7 +730,7 @@ namespace AlsaTec.Forms.General
             LoadNestingProfiles();
             if (nest != null)
             {
-                nest.SelectedProfile = ProfilesData[Math.Min(SettingsManager.Current.SelectedNestingProfile, ProfilesData.Count - 1)];
+                nest.SelectedProfile = ProfilesData[SettingsManager.Current.SelectedNestingProfile];
             }
         }
         private void Nesting_btnBulkRotationSet_Click( object sender, EventArgs e )
