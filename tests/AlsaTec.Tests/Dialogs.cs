@@ -16,6 +16,7 @@ namespace AlsaTec.Tests
     {
         private readonly Queue<object> answers;
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly Dictionary<Form, object> given = new Dictionary<Form, object>();
         private readonly System.Threading.Timer timer;
         public List<string> Shown { get; } = new List<string>();
 
@@ -31,24 +32,30 @@ namespace AlsaTec.Tests
             try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch { return; }
             foreach (var form in open)
             {
+                object answer;
                 lock (seen)
                 {
                     if (!form.Modal || !form.Visible || seen.Contains(form)) continue;
                     seen.Add(form);
+                    if (!given.TryGetValue(form, out answer))
+                        lock (answers) given[form] = answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                 }
-                object answer;
-                lock (answers) answer = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                 try
                 {
                     form.BeginInvoke((Action)(() =>
                     {
                         lock (Shown) Shown.Add(form.Text + ": " + TextOf(form));
-                        if (answer is Action<Form> fill) { fill(form); return; }
+                        if (answer is Action<Form> fill)
+                        {
+                            try { fill(form); return; }
+                            catch (Exception e) { lock (Shown) Shown.Add("could not answer: " + e.Message); }
+                            answer = DialogResult.Cancel;
+                        }
                         form.DialogResult = (DialogResult)answer;
                         form.Close();
                     }));
                 }
-                catch (InvalidOperationException) { }
+                catch (InvalidOperationException) { lock (seen) seen.Remove(form); } // no handle yet: again next time
             }
         }
 
