@@ -37,8 +37,9 @@ namespace AlsaTec.User_Controls
             this.ColorData_Y = y;
             this.ColorData_K = k;
 
-            // The swatch is the plain CMYK to RGB conversion of the 0–100 percentages.
-            this.pnlColor.BackColor = System.Drawing.Color.FromArgb(ToRgb(c, k), ToRgb(m, k), ToRgb(y, k));
+            // The swatch is ColorHelper's RGB of the 0–100 percentages, as GradingManager converts.
+            ColorHelper.RGB rgb = ColorHelper.ColorConverter.CmykToRgb(new ColorHelper.CMYK((byte)c, (byte)m, (byte)y, (byte)k));
+            this.pnlColor.BackColor = System.Drawing.Color.FromArgb(rgb.R, rgb.G, rgb.B);
 
             if (Isreadonly)
             {
@@ -47,11 +48,6 @@ namespace AlsaTec.User_Controls
                 this.txt_Y.ReadOnly = true;
                 this.txt_K.ReadOnly = true;
             }
-        }
-
-        private static int ToRgb(int ink, int black)
-        {
-            return Math.Max(0, Math.Min(255, (int)Math.Round(255 * (1 - ink / 100.0) * (1 - black / 100.0))));
         }
 
         /// <summary>
