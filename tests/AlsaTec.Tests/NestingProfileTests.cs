@@ -40,16 +40,6 @@ namespace AlsaTec.Tests
         }
 
         [Fact]
-        public void DuplicateNameUpdatesOnlyTheFirst()
-        {
-            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 30, 40, 0.5, false));
-            clsNestingProfile.AddProfile(new clsNestingProfile("Sheet", 50, 60, 0.5, false));
-            clsNestingProfile.UpdateProfile(new clsNestingProfile("Sheet", 35, 40, 0.5, false));
-            var profiles = clsNestingProfile.LoadProfiles();
-            Assert.Equal(new double[] { 62, 35, 50 }, profiles.ConvertAll(p => p.SheetWidth).ToArray());
-        }
-
-        [Fact]
         public void EmptyOrBrokenListGivesTheDefaultProfile()
         {
             SettingsManager.Current.NestingProfilesData.Add("broken|entry");

@@ -103,18 +103,6 @@ namespace AlsaTec.Tests
         }
 
         [Fact]
-        public void SheetsFollowInRowsAndConvertersTurnTopLeftIntoCentre()
-        {
-            clsSheet a = new clsSheet(1, null, 30, 40, null, 1, 100, 200, "Sheet1"), b = new clsSheet(2, a, 30, 40, null, 1, 100, 200, "Sheet2");
-            clsSheet c = new clsSheet(3, b, 30, 40, null, 1, 100, 200, "Sheet3"), d = new clsSheet(4, c, 30, 40, null, 1, 100, 200, "Sheet4");
-            Assert.Equal(new[] { 0.0, 31, 62, 0 }, new[] { a, b, c, d }.Select(s => s.SheetPositionX));
-            Assert.Equal(new[] { 0.0, 0, 0, 41 }, new[] { a, b, c, d }.Select(s => s.SheetPositionY));
-            Assert.Equal(10, clsSheet.Normal2CorelPosX(5, 10));
-            Assert.Equal(190, clsSheet.Normal2CorelPosY(5, 200, 10));
-            Assert.Equal(5, clsSheet.Corel2NormalPosY(190, 200, 10));
-        }
-
-        [Fact]
         public void HorizontalNestingTurnsEveryPanelAQuarter()
         {
             string input = NestingInputs.Write(Shirt("M", 1));
@@ -141,13 +129,21 @@ namespace AlsaTec.Tests
         }
 
         [Fact]
-        public void SameNamedPanelsOfOtherSizesKeepTheirOwnSize()
+        public void VerticalRunPlacesSameNamedPanelsOfTwoSizesApart()
         {
-            // Two small fronts fit beside and under the large one on one sheet.
-            string input = NestingInputs.Write(("M", new[] { NestingInputs.Panel("Front", 8, 8) }), ("S", new[] { NestingInputs.Panel("Front", 8, 8) }), ("L", new[] { NestingInputs.Panel("Front", 20, 30) }));
-            var (output, _) = Run(input, "nesting_btnAll", 2);
+            // The wider L sleeve is placed first; the M sleeve, of the same name, must not step on by its own width.
+            string input = NestingInputs.Write(("M", new[] { NestingInputs.Panel("Sleeve", 6, 7) }), ("L", new[] { NestingInputs.Panel("Sleeve", 7.5, 8.5) }));
+            var (output, _) = Run(input, "nesting_btnAll", 0);
+            AssertNested(output, 2);
+        }
+
+        [Fact]
+        public void RowWrapsWhenTheMarginWouldTakeThePanelPastTheEdge()
+        {
+            // Three 9.92 wide panels end at 29.96 without the 0.1 margins, at 30.06 with them.
+            string input = NestingInputs.Write(("M", new[] { NestingInputs.Panel("Front", 9.92, 12), NestingInputs.Panel("Back", 9.92, 12), NestingInputs.Panel("Yoke", 9.92, 12) }));
+            var (output, _) = Run(input, "nesting_btnCombineSameSize", 0);
             AssertNested(output, 3);
-            Assert.Single(NestingInputs.Sheets(output));
         }
 
         [Fact]

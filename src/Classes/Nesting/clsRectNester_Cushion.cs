@@ -290,8 +290,10 @@ namespace AlsaTec.Classes.Nesting
 
 
             var lastPanel = sheet.PanelsList?.LastOrDefault();
+            // Same type: same name and size, as the cushions were worked out per name and size.
+            bool sameType = lastPanel != null && lastPanel.PanelName == pnl.PanelName && lastPanel.PanelWidth == pnl.PanelWidth && lastPanel.PanelHeight == pnl.PanelHeight;
 
-            if (lastPanel != null && lastPanel.PanelName == pnl.PanelName)
+            if (sameType)
             {
                 // Start from bottom-right corner of the last placed panel
                 double proposedX_sheet = 0;
@@ -350,7 +352,7 @@ namespace AlsaTec.Classes.Nesting
 
 
                 // Wrap to next row if exceeding sheet width
-                if (proposedX_sheet + pWidth > sheetW)
+                if (proposedX_sheet + objMargin + pWidth > sheetW)
                 {
                     double unscaled_last_y_sheet = lastPanel.Proposed_PositionY_Sheet;
 
@@ -406,7 +408,7 @@ namespace AlsaTec.Classes.Nesting
 
                 return true;
             }
-            else if (lastPanel != null && lastPanel.PanelName != pnl.PanelName)
+            else if (lastPanel != null && !sameType)
             {
                 // Different panel type — place it to the right of the last placed panel
                 double proposedX_sheet = 0;
@@ -434,7 +436,7 @@ namespace AlsaTec.Classes.Nesting
                 proposedY_sheet = lstPropY;
                   
                 // Wrap to next row if exceeding sheet width
-                if (proposedX_sheet + pWidth > sheetW)
+                if (proposedX_sheet + objMargin + pWidth > sheetW)
                 {
                     double unscaled_last_y_sheet = lastPanel.Proposed_PositionY_Sheet;
 
@@ -475,8 +477,9 @@ namespace AlsaTec.Classes.Nesting
             long sheetW = Scale(sheet.SheetWidth);
             long sheetH = Scale(sheet.SheetHeight);
             NestingPanel lastPanel = sheet.PanelsList?.LastOrDefault();
+            bool sameType = lastPanel != null && lastPanel.PanelName == pnl.PanelName && lastPanel.PanelWidth == pnl.PanelWidth && lastPanel.PanelHeight == pnl.PanelHeight;
              
-            if (lastPanel != null && lastPanel.PanelName == pnl.PanelName)
+            if (sameType)
             {
                 // Start from bottom-right corner of the last placed panel
                 double proposedX_sheet = 0 ;
@@ -534,7 +537,7 @@ namespace AlsaTec.Classes.Nesting
                 
                 
                 // Wrap to next row if exceeding sheet width
-                if (proposedX_sheet + pHeight > sheetW)
+                if (proposedX_sheet + objMargin + pHeight > sheetW)
                 {
                     double unscaled_last_y_sheet = lastPanel.Proposed_PositionY_Sheet;
 
@@ -587,7 +590,7 @@ namespace AlsaTec.Classes.Nesting
 
                 return true;
             }
-            else if (lastPanel != null && lastPanel.PanelName != pnl.PanelName)
+            else if (lastPanel != null && !sameType)
             {
                 // Different panel type — place it to the right of the last placed panel
                 double proposedX_sheet = 0;
@@ -612,7 +615,7 @@ namespace AlsaTec.Classes.Nesting
                 proposedY_sheet = lstPropY;
 
                 // Wrap to next row if exceeding sheet width
-                if (proposedX_sheet + pHeight > sheetW)
+                if (proposedX_sheet + objMargin + pHeight > sheetW)
                 {
                     double unscaled_last_y_sheet = lastPanel.Proposed_PositionY_Sheet;
 
