@@ -27,4 +27,8 @@ if not s.get("CorelFolderPath"):
 PY
 export MONO_IOMAP=all PATH="$PWD/stubs/explorer:$PATH"
 exe=src/bin/Release/net48/AlsaTec.exe
-if [ -n "$DISPLAY" ]; then mono "$exe"; else xvfb-run -a mono "$exe"; fi
+# Run through a copy of the Mono runtime named AlsaTec (as AlsaTec.exe on Windows): a running copy
+# is then seen under the program's name, and a second copy is refused.
+runtime=src/bin/Release/net48/AlsaTec
+cmp -s "$(command -v mono)" "$runtime" || cp -L "$(command -v mono)" "$runtime"
+if [ -n "$DISPLAY" ]; then exec "$runtime" "$exe"; else exec xvfb-run -a "$runtime" "$exe"; fi

@@ -10,6 +10,8 @@ dotnet build tests/AlsaTec.Tests/AlsaTec.Tests.csproj -c Release -nologo -v q
 runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 # A fresh home: Mono keeps its file dialog's last folder in ~/.mono, and the dialog first opens on
 # the desktop, telling in a message box of its own when that folder is missing.
+# The start command's build (StartTests) keeps the NuGet packages of the real home.
+export NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
 export HOME=$(mktemp -d) MONO_IOMAP=all PATH="$PWD/stubs/explorer:$PATH"
 export XDG_CONFIG_HOME="$HOME/.config"
 mkdir -p "$HOME/Desktop" "$XDG_CONFIG_HOME"

@@ -3,8 +3,6 @@ namespace LicenseSpring
 {
     public enum LicenseStatus
     {
-        Active,
-        Inactive,
-        Expired
+        Active
     }
 }

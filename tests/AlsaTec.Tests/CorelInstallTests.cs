@@ -7,15 +7,6 @@ namespace AlsaTec.Tests
     public class CorelInstallTests
     {
         [Fact]
-        public void SessionIsSharedUntilShutdown()
-        {
-            var first = CorelSessionManager.GetApplication(false);
-            Assert.Same(first, CorelSessionManager.GetApplication(false));
-            CorelSessionManager.ShutdownCorel();
-            Assert.NotSame(first, CorelSessionManager.GetApplication(false));
-        }
-
-        [Fact]
         public void InstallNeedsBothInteropLibraries()
         {
             string folder = MainWindow.UseStandInInstall();

@@ -60,22 +60,30 @@ namespace AlsaTec.Tests
         [Fact]
         public void SettingsAreSavedAndReadBack()
         {
+            string hotFolder = Workbooks.TempPath("hot"), oldHotFolder = SettingsManager.Current.HotFolderPath;
             Action<Form> fill = form =>
             {
                 form.Controls.Find("settings_nudCanvasWidth", true).OfType<NumericUpDown>().Single().Value = 1234;
                 form.Controls.Find("settings_txtFixedFieldName", true).Single().Text = "ORDER-NO";
+                form.Controls.Find("settings_txtHotFolderPath", true).Single().Text = hotFolder;
+                form.Controls.Find("settings_cboTheme", true).OfType<ComboBox>().Single().SelectedIndex = 3;
                 form.Controls.Find("settings_btnSave", true).OfType<Button>().Single().PerformClick();
             };
             using (new Dialogs(fill))
             using (var main = new MainWindow())
             {
                 main.Click("main_btnSettings");
+                // The open window takes up the new hot folder and theme.
+                Assert.Equal(hotFolder, main.Get<LinkLabel>("hot_llblHotFolderPath").Text);
+                Assert.Equal(ThemeFactory.GetTheme(3).ActionButtonBackColor.ToArgb(), main.Get<Button>("main_btnStopWork").BackColor.ToArgb());
             }
             SettingsManager.Load();
             Assert.Equal(1234, SettingsManager.Current.CanvasWidth);
             Assert.Equal("ORDER-NO", SettingsManager.Current.FixedFieldName);
             SettingsManager.Current.CanvasWidth = 1000;
             SettingsManager.Current.FixedFieldName = "";
+            SettingsManager.Current.HotFolderPath = oldHotFolder;
+            SettingsManager.Current.CurrentTheme = 0;
             SettingsManager.Save();
         }
 

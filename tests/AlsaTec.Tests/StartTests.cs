@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -51,27 +52,48 @@ namespace AlsaTec.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the start command (start.sh) with Mono's trace of what it shows: message boxes and
+        /// the licence form.
+        /// </summary>
+        private static (Process process, StringBuilder output) StartCommand()
+        {
+            var repo = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
+            while (!File.Exists(Path.Combine(repo.FullName, "start.sh"))) repo = repo.Parent;
+            var info = new ProcessStartInfo("bash", "start.sh") { WorkingDirectory = repo.FullName, UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            info.EnvironmentVariables["MONO_ENV_OPTIONS"] = "--trace=T:System.Windows.Forms.MessageBox,T:AlsaTec.Forms.General.frmLicenseKey";
+            var output = new StringBuilder();
+            var process = new Process { StartInfo = info };
+            DataReceivedEventHandler add = (s, e) => { lock (output) output.AppendLine(e.Data); };
+            process.OutputDataReceived += add;
+            process.ErrorDataReceived += add;
+            process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            return (process, output);
+        }
+
+        private static string Text(StringBuilder output) { lock (output) return output.ToString(); }
+
         [Fact]
         public void SecondCopyIsRefused()
         {
-            // A process under this process's name stands for the copy that is already running.
-            string name = Process.GetCurrentProcess().ProcessName;
-            string copy = Path.Combine(Path.GetTempPath(), "alsatec-second", name);
-            Directory.CreateDirectory(Path.GetDirectoryName(copy));
-            File.Copy("/bin/sleep", copy, true);
-            Process.Start("chmod", "+x \"" + copy + "\"").WaitForExit();
-            using (var running = Process.Start(copy, "60"))
-            using (var dialogs = new Dialogs())
+            MainWindow.UseStandInInstall();
+            var first = StartCommand();
+            try
             {
+                Assert.True(MainWindow.WaitUntil(() => Text(first.output).Contains("frmLicenseKey"), 240), Text(first.output));
+                var second = StartCommand();
                 try
                 {
-                    var thread = Start();
-                    Assert.True(thread.Join(30000));
-                    Assert.Equal("AlsaTec is already running", Assert.Single(dialogs.Shown).Split(new[] { ": " }, 2, StringSplitOptions.None)[1]);
-                    Assert.Empty(Application.OpenForms.OfType<frmLicenseKey>());
+                    Assert.True(MainWindow.WaitUntil(() => Text(second.output).Contains("MessageBox:Show"), 240), Text(second.output));
+                    Assert.Contains(":AlsaTec is already running])", Text(second.output));
+                    Assert.DoesNotContain("frmLicenseKey", Text(second.output));
+                    Assert.DoesNotContain("MessageBox", Text(first.output));
                 }
-                finally { running.Kill(); }
+                finally { second.process.Kill(); }
             }
+            finally { first.process.Kill(); }
         }
     }
 }

@@ -36,10 +36,12 @@ namespace AlsaTec.Classes.CorelDraw
                             string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
-                                // The saved path points to the Assemblies folder.
-                                SettingsManager.Current.CorelFolderPath = programFolderPath;
-                                SettingsManager.Save();
+                                // Saved as the installation chooser saves them: the folder above
+                                // Assemblies and the interop's version.
                                 string verinfo = FileVersionInfo.GetVersionInfo(filePath).FileVersion;
+                                SettingsManager.Current.CorelFolderPath = subdirectory + "\\" + programFolderName64;
+                                SettingsManager.Current.CorelDrawVersion = verinfo;
+                                SettingsManager.Save();
                                 MessageBox.Show("CorelDRAW " + verinfo + " Installation Sucessfully detected. Please restart Software to apply changes", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;
                             }
@@ -61,7 +63,8 @@ namespace AlsaTec.Classes.CorelDraw
                             string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
-                                SettingsManager.Current.CorelFolderPath = programFolderPath;
+                                SettingsManager.Current.CorelFolderPath = subdirectory + "\\" + programFolderName;
+                                SettingsManager.Current.CorelDrawVersion = FileVersionInfo.GetVersionInfo(filePath).FileVersion;
                                 SettingsManager.Save();
                                 MessageBox.Show("CorelDRAW Installation Sucessfully detected. Please restart Software to apply changes", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 return;

@@ -515,7 +515,10 @@ namespace AlsaTec.Forms.General
         private void BtnSettings_Click(object sender, EventArgs e)
         {
             frmSettings frm = new frmSettings();
-            frm.ShowDialog();
+            if (frm.ShowDialog() != DialogResult.OK) return;
+            // The open window takes up the saved hot folder and theme as FrmMain_Load sets them.
+            hot_llblHotFolderPath.Text = SettingsManager.Current.HotFolderPath;
+            ThemeManager.ApplyTheme(this);
         }
 
         private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
