@@ -8,7 +8,7 @@
 //   {"type":"text","name":"Size","x":5,"y":2,"w":2,"h":1,"text":"M","font":"Arial","align":"Center"}]}]}]}
 // type: "group" (children), "text" (text, font, align: No|Left|Center|Right|FullJustify|Mixed), "curve", or any
 // other name ("rect", "ellipse"). "points": [[x,y],...] an outline relative to x,y (else the rectangle);
-// "powerclip": the shapes clipped inside; "fill"/"outline": colour text.
+// "powerclip": the shapes clipped inside; "fill"/"outline": colour text, "#RRGGBB" or "cmyk(c,m,y,k)".
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing.Imaging;

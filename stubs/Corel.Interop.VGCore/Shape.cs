@@ -62,11 +62,18 @@ namespace Corel.Interop.VGCore
 
     public interface Fill
     {
+        cdrFillType Type { get; }
+        Color UniformColor { get; }
         void ApplyNoFill();
         void ApplyUniformFill(Color Color);
     }
 
-    public interface Outline { void SetNoOutline(); }
+    public interface Outline
+    {
+        cdrOutlineType Type { get; }
+        Color Color { get; set; }
+        void SetNoOutline();
+    }
 
     public interface Curve
     {
@@ -297,8 +304,12 @@ namespace Corel.Interop.VGCore
         }
 
         void Fill.ApplyNoFill() => fill = null;
-        void Fill.ApplyUniformFill(Color Color) => fill = Color.IsCMYK ? $"cmyk({Color.CMYKCyan},{Color.CMYKMagenta},{Color.CMYKYellow},{Color.CMYKBlack})" : Color.HexValue;
+        void Fill.ApplyUniformFill(Color Color) => fill = CmykColor.Text(Color);
+        cdrFillType Fill.Type => fill == null ? cdrFillType.cdrNoFill : cdrFillType.cdrUniformFill;
+        Color Fill.UniformColor => CmykColor.Parse(fill);
         void Outline.SetNoOutline() => outline = null;
+        cdrOutlineType Outline.Type => outline == null ? cdrOutlineType.cdrNoOutline : cdrOutlineType.cdrOutline;
+        Color Outline.Color { get => CmykColor.Parse(outline); set => outline = CmykColor.Text(value); }
     }
 
     internal class Poly : Curve

@@ -239,5 +239,83 @@ namespace AlsaTec.Tests
                 Assert.Equal(outDir, main.Get<LinkLabel>("export_llblOutputFolder").Text);
             }
         }
+        [Fact]
+        public void ReloadExcelDataReadsTheProjectsWorkbookAgain()
+        {
+            string cdr = WriteCdr(), xlsx = WriteXlsx("vdp-reload.xlsx", "Name", "Number");
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(cdr, xlsx)))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                var before = Mappers(main);
+                // A fourth player is added to the workbook on disk.
+                Workbooks.Write(xlsx, ("Players", new[] { new[] { "Name", "Number" }, new[] { "Ann", "7" }, new[] { "Ben", "10" }, new[] { "Cal", "23" }, new[] { "Dan", "4" } }, null));
+                main.Click("variable_btnReloadExcelData");
+                Assert.True(MainWindow.WaitUntil(() => Mappers(main).Count == 6 && !Mappers(main).Contains(before[0]) && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled));
+                foreach (var dm in Mappers(main))
+                {
+                    if (dm.SourceData.Content == Order) Find<CheckBox>(dm, "cbxSetMapping").Checked = false;
+                    else Find<ComboBox>(dm, "cboExcelData").SelectedItem = dm.SourceData.Content == "NAME" ? "Name" : "Number";
+                }
+                Assert.Equal("2 of 2 Group Data have been Mapped. (Total Quantity:8)", main.Get<Label>("variable_lblShirtMappingDetail").Text);
+            }
+        }
+
+        [Fact]
+        public void ReloadCdrFileLoadsTheChosenFileIntoTheProject()
+        {
+            string first = WriteCdr(), second = WriteCdr();
+            var page = JObject.Parse(File.ReadAllText(second));
+            page["pages"][0]["shapes"][1].Remove(); // only the S group
+            File.WriteAllText(second, page.ToString());
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(first, null)[0], DialogResult.Yes, Dialogs.ChooseFile(second), DialogResult.Yes, DialogResult.Yes))
+            {
+                main.Click("variable_btnAddProject");
+                Assert.True(Loaded(main));
+                main.Click("variable_btnReloadCDRFile");
+                Assert.Contains("Confirm Again: File Already loaded. Do you want to Load File Again?", dialogs.Shown);
+                Assert.True(MainWindow.WaitUntil(() => main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls.Count == 1 && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled
+                    && main.Get<Button>("main_lblCurrentStep").Text == "Step 02: Project Files Loaded"));
+                Assert.Equal(second, main.Get<LinkLabel>("variable_llblCDRFile").Text);
+                string output = main.Get<LinkLabel>("variable_llblOuputCDRFile").Text;
+                Assert.Contains(Path.GetFileNameWithoutExtension(second), output);
+                Assert.Single(Copies(output));
+            }
+        }
+
+        [Fact]
+        public void UpdateColorsCombinesEqualColoursAndAppliesTheNewCmyk()
+        {
+            string cdr = Workbooks.TempPath("vdp-colors-" + Guid.NewGuid().ToString("N") + ".cdr");
+            File.WriteAllText(cdr, @"{""pages"":[{""name"":""Page 1"",""width"":60,""height"":40,""shapes"":[{""type"":""group"",""children"":[
+                {""type"":""rect"",""name"":""Front"",""x"":5,""y"":5,""w"":10,""h"":14,""fill"":""#FF0000""},
+                {""type"":""rect"",""name"":""Back"",""x"":16,""y"":5,""w"":10,""h"":14,""fill"":""#ff0000""},
+                {""type"":""rect"",""name"":""Sleeve"",""x"":27,""y"":5,""w"":6,""h"":8,""fill"":""cmyk(0,0,100,0)""},
+                {""type"":""text"",""x"":5,""y"":3,""w"":1,""h"":1,""text"":""M"",""align"":""Center""}]}]}]}");
+            using (var main = Open())
+            using (var dialogs = new Dialogs(NewProject(cdr, null)[0], DialogResult.Yes))
+            {
+                main.Click("variable_btnAddProject");
+                var rows = main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls;
+                Assert.True(MainWindow.WaitUntil(() => rows.Count == 1 && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled));
+                main.Click("variable_btnUpdateColors");
+                var colorRows = rows.OfType<FlowLayoutPanel>().ToList();
+                Assert.Equal(2, colorRows.Count); // both reds in one row
+                var red = colorRows.Single(r => r.Controls.OfType<HexColor>().Any(h => h.ColorData_Hex == "#FF0000"));
+                Assert.Contains("(2 Shapes)", red.Controls[0].Text);
+                var boxes = red.Controls.OfType<CMYKColor>().Single().Controls.OfType<TextBox>().ToList();
+                for (int i = 0; i < 4; i++) boxes[i].Text = new[] { "100", "0", "0", "0" }[i];
+                main.Click("variable_btnApplyColor");
+                Assert.IsType<ShirtManager>(Assert.Single(rows));
+                Assert.Contains("Fill of 2 0 Shapes changed to CMYK 100,0,0,0", main.Get<RichTextBox>("main_rtbLog").Text);
+
+                main.Click("variable_btnSaveData");
+                Assert.True(Saved(main));
+                var fills = JObject.Parse(File.ReadAllText(main.Get<LinkLabel>("variable_llblOuputCDRFile").Text))["pages"][0]["shapes"][0]["children"].Select(c => (string)c["fill"]);
+                Assert.Equal(new[] { "cmyk(100,0,0,0)", "cmyk(100,0,0,0)", "cmyk(0,0,100,0)", null }, fills);
+            }
+        }
 }
 }

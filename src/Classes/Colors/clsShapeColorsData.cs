@@ -18,37 +18,15 @@ namespace AlsaTec.Classes.Colors
 
         public static List<clsShapeColorsCombinedData> CombineShapesColor(List<clsShapeColorsData> data)
         {
-            // Anonymous-type keys compare these members with their own Equals. For the lists and
-            // ColorData, which are compared that way here, that is reference equality, so only
-            // shapes that share the same instances get grouped.
-            return data.GroupBy(i => new { i.FillColorData, i.BorderColorData, i.ShapeType })
-                .Select(u => new clsShapeColorsCombinedData() { FillColorData = u.Key.FillColorData, BorderColorData = u.Key.BorderColorData, ShapeType = u.Key.ShapeType, SourceIndexList = u.Select(k => k.SourceIndex).ToList() }).ToList();
+            // Shapes are grouped by the values of their fill and border colours and their type, so
+            // shapes of equal colours combine; each entry keeps its first shape's colour data.
+            return data.GroupBy(i => new { Fill = string.Join(";", i.FillColorData.Select(c => c.SourceKey)), Border = i.BorderColorData?.SourceKey, i.ShapeType })
+                .Select(u => new clsShapeColorsCombinedData() { FillColorData = u.First().FillColorData, BorderColorData = u.First().BorderColorData, ShapeType = u.Key.ShapeType, SourceIndexList = u.Select(k => k.SourceIndex).ToList() }).ToList();
         }
 
         internal void SetOutlineColorFromData(Color color)
         {
-            BorderColorData = new ColorData();
-
-            // CMYK takes priority, then hex when a HexValue exists, and RGB only after that.
-            if (color.IsCMYK)
-            {
-                BorderColorData.SourceColorType = Colors.ColorsType.CMYK;
-                BorderColorData.SetSourceColorAsCMYK(color.CMYKCyan, color.CMYKMagenta, color.CMYKYellow, color.CMYKBlack);
-            }
-            else
-            {
-                if (color.HexValue != null)
-                {
-                    BorderColorData.SourceColorType = Colors.ColorsType.HEX;
-                    BorderColorData.SetSourceAsHex(color.HexValue);
-                }
-                else
-                {
-                    BorderColorData.SourceColorType = Colors.ColorsType.RGB;
-                    BorderColorData.SetSourceAsRGB(color.RGBRed, color.RGBGreen, color.RGBBlue);
-                }
-            }
-
+            BorderColorData = ColorData.FromColor(color);
         }
     }
 
@@ -75,6 +53,43 @@ namespace AlsaTec.Classes.Colors
             this.DestinationColorType = ColorsType.CMYK;
             this.DestinationCMYKData = new CMYKColor();
         }
+
+        /// <summary>A colour entry with the given colour as its source.</summary>
+        internal static ColorData FromColor(Color color)
+        {
+            ColorData data = new ColorData();
+
+            // CMYK takes priority, then hex when a HexValue exists, and RGB only after that.
+            if (color.IsCMYK)
+            {
+                data.SourceColorType = Colors.ColorsType.CMYK;
+                data.SetSourceColorAsCMYK(color.CMYKCyan, color.CMYKMagenta, color.CMYKYellow, color.CMYKBlack);
+            }
+            else
+            {
+                if (color.HexValue != null)
+                {
+                    data.SourceColorType = Colors.ColorsType.HEX;
+                    data.SetSourceAsHex(color.HexValue);
+                }
+                else
+                {
+                    data.SourceColorType = Colors.ColorsType.RGB;
+                    data.SetSourceAsRGB(color.RGBRed, color.RGBGreen, color.RGBBlue);
+                }
+            }
+            return data;
+        }
+
+        /// <summary>The source colour's type and values, equal for equal colours.</summary>
+        internal string SourceKey =>
+            SourceColorType == ColorsType.CMYK ? $"CMYK {SourceCMYKData.ColorData_C},{SourceCMYKData.ColorData_M},{SourceCMYKData.ColorData_Y},{SourceCMYKData.ColorData_K}"
+            : SourceColorType == ColorsType.RGB ? $"RGB {SourceRGBData.ColorData_R},{SourceRGBData.ColorData_G},{SourceRGBData.ColorData_B}"
+            : "HEX " + SourceHexData.ColorData_Hex.ToUpperInvariant();
+
+        /// <summary>The source control that shows the colour: CMYK, RGB or hex by its type.</summary>
+        internal System.Windows.Forms.Control SourceControl =>
+            SourceColorType == ColorsType.CMYK ? SourceCMYKData : SourceColorType == ColorsType.RGB ? (System.Windows.Forms.Control)SourceRGBData : SourceHexData;
 
         internal void SetSourceAsHex(string hexValue)
         {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Clipper2Lib;
 using Corel.Interop.VGCore;
 using AlsaTec.Classes;
+using AlsaTec.Classes.Excel;
 using AlsaTec.Classes.Export;
 using AlsaTec.Classes.Grading;
 using AlsaTec.Classes.HotFolderManager;
@@ -116,6 +117,18 @@ namespace AlsaTec.Forms.General
         #region Event Handlers
         private void BtnChangeExcelFile_Click( object sender, EventArgs e )
         {
+            ChangeExcelData( () =>
+            {
+                frmExcelFileSelector exFrm = new frmExcelFileSelector();
+                return exFrm.ShowDialog() == DialogResult.OK ? exFrm.SourceExcelData : null;
+            } );
+        }
+        /// <summary>
+        /// Takes the spreadsheet data that newData gives (null when there is none) by the project
+        /// step; newData runs only where the step allows a change.
+        /// </summary>
+        private void ChangeExcelData( Func<ExcelData> newData )
+        {
             if (mgr == null)
             {
                 MessageBox.Show( "You must initliaze a Project first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
@@ -128,23 +141,23 @@ namespace AlsaTec.Forms.General
             // step the change is refused.
             if (mgr.CurrentStep == ManagementStep.Step00_NotStarted)
             {
-                frmExcelFileSelector exFrm = new frmExcelFileSelector();
+                ExcelData excel = newData();
 
-                if (exFrm.ShowDialog() == DialogResult.OK)
+                if (excel != null)
                 {
-                    mgr.ExcelLabelData = exFrm.SourceExcelData;
-                    variable_llblExcelFile.Text = exFrm.SourceExcelData.FilePath;
+                    mgr.ExcelLabelData = excel;
+                    variable_llblExcelFile.Text = excel.FilePath;
                     variable_lblExcelFileInfo.Text = mgr.ExcelLabelData.GetSelectedDataInfo();
                 }
             }
             else if (mgr.CurrentStep == ManagementStep.Step05_Loaded)
             {
-                frmExcelFileSelector exFrm = new frmExcelFileSelector();
+                ExcelData excel = newData();
 
-                if (exFrm.ShowDialog() == DialogResult.OK)
+                if (excel != null)
                 {
-                    mgr.ExcelLabelData = exFrm.SourceExcelData;
-                    variable_llblExcelFile.Text = exFrm.SourceExcelData.FilePath;
+                    mgr.ExcelLabelData = excel;
+                    variable_llblExcelFile.Text = excel.FilePath;
                     variable_lblExcelFileInfo.Text = mgr.ExcelLabelData.GetSelectedDataInfo();
                     // The CDR file is already loaded, so only the variable data needs to be
                     // rebuilt from the new spreadsheet.
@@ -157,12 +170,12 @@ namespace AlsaTec.Forms.General
                 DialogResult res1 = MessageBox.Show( "You cannot change Excel file after VDP has been applied. Do you want to load the current Project from start with new Excel File?", "Confirm Reloading Project", MessageBoxButtons.YesNo, MessageBoxIcon.Warning );
                 if (res1 == DialogResult.Yes)
                 {
-                    frmExcelFileSelector exFrm = new frmExcelFileSelector();
+                    ExcelData excel = newData();
 
-                    if (exFrm.ShowDialog() == DialogResult.OK)
+                    if (excel != null)
                     {
-                        mgr.ExcelLabelData = exFrm.SourceExcelData;
-                        variable_llblExcelFile.Text = exFrm.SourceExcelData.FilePath;
+                        mgr.ExcelLabelData = excel;
+                        variable_llblExcelFile.Text = excel.FilePath;
                         variable_lblExcelFileInfo.Text = mgr.ExcelLabelData.GetSelectedDataInfo();
                         // Applied variations can't take new data in place, so the project restarts
                         // from the input CDR file with the new spreadsheet.
@@ -258,6 +271,21 @@ namespace AlsaTec.Forms.General
         }
         private void BtnReloadExcelData_Click( object sender, EventArgs e )
         {
+            if (mgr != null && mgr.ExcelLabelData == null)
+            {
+                MessageBox.Show( "No Excel File in this Project. Use Change Excel File to choose one.", "Excel File not Loaded", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            // The project's workbook is read again from disk, with the same sheet and team.
+            ChangeExcelData( () =>
+            {
+                ExcelData excel = new ExcelData( mgr.ExcelLabelData.FilePath );
+                excel.LoadAllSheetNames();
+                if (excel.SheetNames == null) return null;
+                excel.LoadAllTeams( mgr.ExcelLabelData.SelectedSheetIndex );
+                excel.LoadExcelData( mgr.ExcelLabelData.SelectedTeamIndex );
+                return excel.IsDataSelected ? excel : null;
+            } );
         }
         private void BtnProfile_Click( object sender, EventArgs e )
         {
@@ -382,6 +410,19 @@ namespace AlsaTec.Forms.General
         }
         private void BtnChangeInputCDR_Click( object sender, EventArgs e )
         {
+            if (mgr == null)
+            {
+                MessageBox.Show( "You must initliaze a Project first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error );
+                return;
+            }
+            using (OpenFileDialog Ofd = new OpenFileDialog { Filter = "CDR File|*.cdr" })
+            {
+                if (Ofd.ShowDialog() != DialogResult.OK) return;
+                variable_llblCDRFile.Text = mgr.InputCDRFile = Ofd.FileName;
+                variable_llblOuputCDRFile.Text = mgr.OutputCDRFile = frmNewProject.GetOutputFileName( mgr.InputCDRFile );
+                // Loaded through the Load button, so its checks apply.
+                variable_btnLoad.PerformClick();
+            }
         }
 
         private void BtnGotoMediaFItting_Click( object sender, EventArgs e )

@@ -1,4 +1,5 @@
 using AlsaTec.Classes;
+using AlsaTec.Classes.Colors;
 using AlsaTec.Classes.CorelDraw;
 using AlsaTec.Classes.Export;
 using AlsaTec.Classes.Fonts;
@@ -15,6 +16,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
 using System.Management;
 using System.Reflection;
 using System.Timers;
@@ -730,6 +732,10 @@ namespace AlsaTec.Forms.General
 
         private void BtnApplyNoColorChange_Click(object sender, EventArgs e)
         {
+            // The colour rows give way to the mapping rows that they stood in for.
+            variable_flpShirtsData.Controls.Clear();
+            variable_flpShirtsData.Controls.AddRange(mappingRows);
+            variable_flpButtons02.Enabled = true;
         }
 
         private void ClearPreviouslyLoadFileData()
@@ -818,11 +824,97 @@ namespace AlsaTec.Forms.General
         #endregion
 
         #region Actions Buttons
+        // The loaded file's colours, combined, and the mapping rows that their rows stand in for.
+        private List<clsShapeColorsCombinedData> shapesColors;
+        private Control[] mappingRows;
+
         private void BtnUpdateColors_Click(object sender, EventArgs e)
         {
+            if (mgr == null)
+            {
+                MessageBox.Show("You must initliaze a Project first", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            if (mgr.CurrentStep == ManagementStep.Step04_NotLoaded)
+            {
+                MessageBox.Show("File Not Loaded yet", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            // Every shape of the loaded file, inside groups and PowerClips, with its fill and
+            // outline colours; SourceIndex is its place in ShapesList.
+            mgr.ShapesList = new List<Corel.Interop.VGCore.Shape>();
+            AddColorShapes(CorelSessionManager.GetApplication().ActivePage.Shapes);
+            var data = new List<clsShapeColorsData>();
+            for (int i = 0; i < mgr.ShapesList.Count; i++)
+            {
+                var shape = mgr.ShapesList[i];
+                var item = new clsShapeColorsData { ShapeType = shape.Type.ToString(), SourceIndex = i, FillColorData = new List<ColorData>() };
+                if (shape.Fill.Type == Corel.Interop.VGCore.cdrFillType.cdrUniformFill)
+                    item.FillColorData.Add(ColorData.FromColor(shape.Fill.UniformColor));
+                if (shape.Outline.Type != Corel.Interop.VGCore.cdrOutlineType.cdrNoOutline)
+                    item.SetOutlineColorFromData(shape.Outline.Color);
+                if (item.FillColorData.Count > 0 || item.BorderColorData != null)
+                    data.Add(item);
+            }
+            shapesColors = clsShapeColorsData.CombineShapesColor(data);
+
+            mappingRows = variable_flpShirtsData.Controls.Cast<Control>().ToArray();
+            variable_flpShirtsData.Controls.Clear();
+            foreach (var entry in shapesColors)
+            {
+                var row = new FlowLayoutPanel { AutoSize = true, MaximumSize = new Size(variable_flpShirtsData.ClientSize.Width - 25, 0) };
+                row.Controls.Add(new Label { AutoSize = true, Text = $"{entry.ShapeType} ({entry.SourceIndexList.Count} Shapes)" });
+                foreach (var color in entry.FillColorData.Concat(new[] { entry.BorderColorData }).Where(c => c != null))
+                {
+                    row.Controls.Add(new Label { AutoSize = true, Text = color == entry.BorderColorData ? "Border:" : "Fill:" });
+                    row.Controls.Add(color.SourceControl);
+                    row.Controls.Add(color.DestinationCMYKData);
+                }
+                variable_flpShirtsData.Controls.Add(row);
+                variable_flpShirtsData.SetFlowBreak(row, true);
+            }
+            var apply = new Button { Name = "variable_btnApplyColor", Text = "Apply Color", AutoSize = true, Tag = "mb" };
+            apply.Click += ApplyColor_Click;
+            var keep = new Button { Name = "variable_btnApplyNoColorChange", Text = "Apply No Color Change", AutoSize = true, Tag = "mb" };
+            keep.Click += BtnApplyNoColorChange_Click;
+            variable_flpShirtsData.Controls.AddRange(new Control[] { apply, keep });
+            ThemeManager.ApplyTheme(variable_flpShirtsData);
+            // The other buttons wait until the colours are applied or left unchanged.
+            variable_flpButtons02.Enabled = false;
+            mgr.UpdateLog($"{data.Count} Shapes with {shapesColors.Count} Colors found. Enter the new CMYK values and Apply Color.");
         }
+
+        private void AddColorShapes(Corel.Interop.VGCore.Shapes shapes)
+        {
+            foreach (Corel.Interop.VGCore.Shape shape in shapes)
+            {
+                if (shape.Type == Corel.Interop.VGCore.cdrShapeType.cdrGroupShape) AddColorShapes(shape.Shapes);
+                else mgr.ShapesList.Add(shape);
+                if (shape.PowerClip != null) AddColorShapes(shape.PowerClip.Shapes);
+            }
+        }
+
         private void ApplyColor_Click(object sender, EventArgs e)
         {
+            var app = CorelSessionManager.GetApplication();
+            foreach (var entry in shapesColors)
+            {
+                foreach (var color in entry.FillColorData.Concat(new[] { entry.BorderColorData }).Where(c => c != null))
+                {
+                    // Only a destination whose four boxes are filled is applied.
+                    var cmyk = color.DestinationCMYKData;
+                    if (cmyk.Controls.OfType<TextBox>().Any(t => t.Text == "")) continue;
+                    bool border = color == entry.BorderColorData;
+                    foreach (int i in entry.SourceIndexList)
+                    {
+                        var newColor = app.CreateCMYKColor(cmyk.ColorData_C, cmyk.ColorData_M, cmyk.ColorData_Y, cmyk.ColorData_K);
+                        if (border) mgr.ShapesList[i].Outline.Color = newColor;
+                        else mgr.ShapesList[i].Fill.ApplyUniformFill(newColor);
+                    }
+                    mgr.UpdateLog($"{(border ? "Border" : "Fill")} of {entry.SourceIndexList.Count} {entry.ShapeType} Shapes changed to CMYK {cmyk.ColorData_C},{cmyk.ColorData_M},{cmyk.ColorData_Y},{cmyk.ColorData_K}");
+                }
+            }
+            BtnApplyNoColorChange_Click(sender, e);
         }
         #endregion
     }
