@@ -11,7 +11,7 @@ runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.co
 # A fresh home: Mono keeps its file dialog's last folder in ~/.mono, and the dialog first opens on
 # the desktop, telling in a message box of its own when that folder is missing.
 # The start command's build (StartTests) keeps the NuGet packages of the real home.
-export NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}"
+export NUGET_PACKAGES=${NUGET_PACKAGES:-~/.nuget/packages}
 export HOME=$(mktemp -d) MONO_IOMAP=all PATH="$PWD/stubs/explorer:$PATH"
 export XDG_CONFIG_HOME="$HOME/.config"
 mkdir -p "$HOME/Desktop" "$XDG_CONFIG_HOME"
