@@ -15,7 +15,7 @@ export NUGET_PACKAGES=${NUGET_PACKAGES:-~/.nuget/packages}
 export HOME=$(mktemp -d) MONO_IOMAP=all PATH="$PWD/stubs/explorer:$PATH"
 export XDG_CONFIG_HOME="$HOME/.config"
 mkdir -p "$HOME/Desktop" "$XDG_CONFIG_HOME"
-# A run takes about 80 s. Should Mono's WinForms hang, SIGQUIT after 10 minutes makes Mono print
+# A run takes about two minutes. Should Mono's WinForms hang, SIGQUIT after 10 minutes makes Mono print
 # every thread's stack, the run is killed and tried once more; each test's start is printed.
 run() {
   xvfb-run -a -s "-screen 0 1600x1000x24" timeout -s QUIT -k 30 600 \
