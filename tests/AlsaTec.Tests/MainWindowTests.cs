@@ -85,6 +85,16 @@ namespace AlsaTec.Tests
             SettingsManager.Current.HotFolderPath = oldHotFolder;
             SettingsManager.Current.CurrentTheme = 0;
             SettingsManager.Save();
+
+            // A file with a JSON error is kept beside the defaults that replace it.
+            string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "AI-Sublimation", "settings.json");
+            string saved = File.ReadAllText(file), broken = saved.Replace("\"CanvasWidth\": 1000,", "\"CanvasWidth\": 1000");
+            Assert.NotEqual(saved, broken);
+            File.WriteAllText(file, broken);
+            SettingsManager.Load();
+            Assert.Equal(broken, File.ReadAllText(file + ".bak"));
+            File.WriteAllText(file, saved);
+            SettingsManager.Load();
         }
 
         [Fact]

@@ -79,9 +79,8 @@ namespace AlsaTec.Classes.CorelDraw
         }
 
         /// <summary>
-        /// In the 64-bit case this returns the Programs64 folder, but in the 32-bit case it returns
-        /// the Assemblies folder, so the two results sit at different depths. It returns "" when
-        /// nothing is found.
+        /// Returns the folder above Assemblies (Programs64, or Programs for a 32-bit install), as
+        /// FindCorelDrawPath saves it. It returns "" when nothing is found.
         /// </summary>
         public static string GetCorelDRAWPath()
         {
@@ -128,7 +127,7 @@ namespace AlsaTec.Classes.CorelDraw
                             string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
-                                return programFolderPath;
+                                return subdirectory + "\\" + programFolderName;
                             }
 
                         }

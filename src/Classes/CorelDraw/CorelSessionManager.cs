@@ -143,6 +143,10 @@ namespace AlsaTec.Classes.CorelDraw
                 {
                     // Ignore — nothing else we can do
                 }
+                finally
+                {
+                    proc.Dispose();
+                }
             }
         }
     }

@@ -61,6 +61,9 @@ namespace AlsaTec.Classes.Settings
                 catch
                 {
                     Current = new AppSettings();
+                    // A file that can't be read or parsed is kept beside the defaults written
+                    // below, so the user's settings are not lost.
+                    try { if (File.Exists(FilePath)) File.Copy(FilePath, FilePath + ".bak", true); } catch { }
                     // Calling Save inside the lock is fine, because the C# lock lets the same
                     // thread enter again.
                     Save();

@@ -418,7 +418,7 @@ namespace AlsaTec.Forms.General
             }
 
             main_lblHID.Text = "HW ID# " + cpuInfo;
-            args.License.GetDeviceVariables(false);
+            args?.License.GetDeviceVariables(false);
         }
 
         private void LoadAssemblyVersion()
@@ -512,6 +512,8 @@ namespace AlsaTec.Forms.General
                 //Save It 
                 screenshot.Save(sfd.FileName, System.Drawing.Imaging.ImageFormat.Bmp);
             }
+            sfd.Dispose();
+            screenshot.Dispose();
         }
 
         private void BtnSettings_Click(object sender, EventArgs e)
