@@ -54,10 +54,11 @@ namespace AlsaTec.User_Controls
                       btnCount.Text = this.Count.ToString();
                       btnDimension.Text = Math.Round(SourceData.SourceShape.SizeWidth, 2) + " X " + Math.Round(SourceData.SourceShape.SizeHeight, 2);
                       btnPanelName.Text = SourceData.SourceShapeName;
-                      // No is checked first so that one of the pair stays selected when IsScalable
-                      // is false. Checking Yes afterwards clears No and raises
-                      // RdbScalableYes_CheckedChanged, which writes the same value back.
-                      rdbScalableNo.Checked = true;
+                      // No is checked only when IsScalable is false, so clearing a checked Yes
+                      // cannot overwrite the value before it is read. Checking Yes afterwards
+                      // clears No and raises RdbScalableYes_CheckedChanged, which writes the same
+                      // value back.
+                      rdbScalableNo.Checked = !SourceData.IsScalable;
                       rdbScalableYes.Checked = SourceData.IsScalable;
                       pbxPowerClipObject.Image = SourceData.SourceShapeImage;
                       // This must run after the image is assigned, because it reads the image's
@@ -72,7 +73,7 @@ namespace AlsaTec.User_Controls
             btnCount.Text = this.Count.ToString();
             btnDimension.Text = Math.Round(SourceData.SourceShape.SizeWidth, 2) + " X " + Math.Round(SourceData.SourceShape.SizeHeight, 2);
             btnPanelName.Text = SourceData.SourceShapeName;
-            rdbScalableNo.Checked = true;
+            rdbScalableNo.Checked = !SourceData.IsScalable;
             rdbScalableYes.Checked = SourceData.IsScalable;
             pbxPowerClipObject.Image = SourceData.SourceShapeImage;
 

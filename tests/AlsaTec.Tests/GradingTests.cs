@@ -1,3 +1,4 @@
+using AlsaTec.Classes.CorelDraw;
 using AlsaTec.Classes.Settings;
 using AlsaTec.Forms.General;
 using AlsaTec.User_Controls;
@@ -91,6 +92,9 @@ namespace AlsaTec.Tests
             Assert.Equal(new[] { "Front1", "Back2" }, Rows.Select(r => In<Button>(r, "btnPanelName").Text));
             var clips = Rows[0].Controls.Find("flpPowerClips", true)[0].Controls.OfType<PowerClipObject>().ToArray();
             Assert.Equal(new[] { "Stamp_PC", "PData_2" }, clips.Select(c => In<Button>(c, "btnPanelName").Text));
+            // The background swatch is the control a click on its middle reaches.
+            var swatch = In<Panel>(clips[0], "pnlChangeBackground");
+            Assert.Same(swatch, swatch.Parent.GetChildAtPoint(swatch.Location + new Size(swatch.Width / 2, swatch.Height / 2)));
             Assert.Equal(new[] { 1.0, 1.0 }, Rows.Select(r => r.SourcePanel.AdditionalSizesList.Single(s => s.SizeName == "L").Width));
         }
 
@@ -174,12 +178,27 @@ namespace AlsaTec.Tests
             }
             Assert.Empty(Rows);
             Assert.Equal("Step01_NotLoaded", main.Get<Button>("main_lblCurrentStep").Text);
+            Assert.False(CorelSessionManager.GetApplication().Optimization);
         }
 
         [Fact]
-        public void TemplateWithOtherPanelCountIsNotGraded()
+        public void GradingThatFailsIsNotReportedAsSaved()
         {
-            string cdr = Cdr(BaseShirt, Shirt("L", 30, Panel("Front1", 30, 20)));
+            using (NewProject(Cdr(BaseShirt, Shirt("L", 30, Panel("Front1", 30, 20), Panel("Sleeve2", 30, 2)))))
+                Assert.True(MainWindow.WaitUntil(() => Rows.Length == 2 && main.Get<Button>("main_lblCurrentStep").Text == "Step02_Loaded"));
+            main.Click("grading_btnApplyGrading");
+            Assert.True(MainWindow.WaitUntil(() => Log.Contains("Error Applying Grading") && main.Get<Panel>("grading_pnlMain").Enabled));
+            Assert.Equal("Step01_NotLoaded", main.Get<Button>("main_lblCurrentStep").Text);
+            Assert.False(CorelSessionManager.GetApplication().Optimization);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)] // shirts of 1 and 3 panels average to the base shirt's 2
+        public void TemplateWithOtherPanelCountIsNotGraded(bool uneven)
+        {
+            string other = Shirt("L", 30, Panel("Front1", 30, 20));
+            string cdr = uneven ? Cdr(BaseShirt, other, Shirt("XL", 50, Panel("Front1", 50, 20), Panel("Back2", 50, 2), Panel("Sleeve3", 65, 2))) : Cdr(BaseShirt, other);
             string before = File.ReadAllText(cdr);
             using (var d = NewProject(cdr))
             {

@@ -245,6 +245,11 @@ namespace AlsaTec.Classes.Grading
                         CurrentStep = CurrentGradingStep.Step02_Loaded;
                     }
                 }
+                else
+                {
+                    app.ActiveDocument.EndCommandGroup();
+                    app.Optimization = false;
+                }
             }
             catch (Exception ex)
             {
@@ -336,7 +341,8 @@ namespace AlsaTec.Classes.Grading
             // Show preview  
             GradingPanelItem gp = (GradingPanelItem)sender;
             // The panel preview is exported at 100 dpi to a temporary JPEG. The image is read
-            // through a stream that is closed before the file is deleted.
+            // through a stream that stays open while the preview shows it; then the files are
+            // deleted.
             int index = InputShirtData.ShirtPanels.IndexOf(gp.SourcePanel);
             app.ActiveDocument.ClearSelection();
             InputShirtData.ShirtPanels[index].SourcePanel.AddToSelection();
@@ -347,22 +353,21 @@ namespace AlsaTec.Classes.Grading
                 ResolutionY = 100,
                 ImageType = cdrImageType.cdrRGBColorImage
             };
-            string imagePath = Path.ChangeExtension(Path.GetTempFileName(), ".jpg");
+            string tempPath = Path.GetTempFileName();
+            string imagePath = Path.ChangeExtension(tempPath, ".jpg");
             try
             {
                 app.ActiveDocument.Export(imagePath, cdrFilter.cdrJPEG, cdrExportRange.cdrSelection, exportOpts);
-                System.Drawing.Image img;
                 using (var stream = new FileStream(imagePath, FileMode.Open, FileAccess.Read))
+                using (System.Drawing.Image img = System.Drawing.Image.FromStream(stream))
+                using (frmPreview frm = new frmPreview(img))
                 {
-                    img = System.Drawing.Image.FromStream(stream);
-
+                    frm.ShowDialog();
                 }
-
-                frmPreview frm = new frmPreview(img);
-                frm.ShowDialog();
             }
             finally
             {
+                File.Delete(tempPath);
                 if (File.Exists(imagePath))
                 {
                     File.Delete(imagePath);
@@ -991,7 +996,7 @@ namespace AlsaTec.Classes.Grading
                                                         // just "XL" when neither extra part applies.
                                                         if (OrderID == null || OrderID == "")
                                                         {
-                                                            pitem.Text.set_Contents(cdrTextFrames.cdrTextStoryFrame, gshirt.ShirtSize);
+                                                            pitem.Text.set_Contents(cdrTextFrames.cdrTextStoryFrame, gshirt.ShirtSize + "-" + ipPanel.ObjectNameForStamp);
                                                         }
                                                         else
                                                         {
@@ -1038,10 +1043,7 @@ namespace AlsaTec.Classes.Grading
                                                 double x = objects.FirstShape.CenterX, y = objects.FirstShape.CenterY;
                                                 if (IsCopyObjectNameSelected)
                                                 {
-                                                    // Unlike the other branches, this one treats a null
-                                                    // OrderID as present. A null value adds a trailing
-                                                    // "-" followed by nothing.
-                                                    if (OrderID != "")
+                                                    if (OrderID != null && OrderID != "")
                                                     {
                                                         objects.FirstShape.Text.set_Contents(cdrTextFrames.cdrTextStoryFrame, gshirt.ShirtSize + "-" + ipPanel.ObjectNameForStamp + "-" + OrderID);
                                                     }
@@ -1052,7 +1054,7 @@ namespace AlsaTec.Classes.Grading
                                                 }
                                                 else
                                                 {
-                                                    if (OrderID != "")
+                                                    if (OrderID != null && OrderID != "")
                                                     {
                                                         objects.FirstShape.Text.set_Contents(cdrTextFrames.cdrTextStoryFrame, gshirt.ShirtSize + "-" + OrderID);
                                                     }
@@ -1238,6 +1240,9 @@ namespace AlsaTec.Classes.Grading
             catch (Exception ex)
             {
                 UpdateLog("Error Applying Grading: " + ex.Message);
+                // The caller must not report a failed grading as saved.
+                app.Optimization = false;
+                throw;
             }
         }
         #region -- Size Stamp
@@ -1341,11 +1346,8 @@ namespace AlsaTec.Classes.Grading
             }
             else
             {
-                // This is the integer average of panels per output shirt. Shirts with 4, 4 and 5
-                // panels average to 13 / 3 = 4, which counts as a match for an input shirt with 4
-                // panels, so an uneven shirt can still pass.
-                int totalPanel = OutputShirtsData.Sum(i => i.ShirtPanels.Count) / OutputShirtsData.Count;
-                if (InputShirtData.ShirtPanels.Count == totalPanel)
+                // Every output shirt must have as many panels as the input shirt.
+                if (OutputShirtsData.All(i => i.ShirtPanels.Count == InputShirtData.ShirtPanels.Count))
                 {
                     return ShirtMatchResult.FullMatch;
                 }
