@@ -192,6 +192,15 @@ namespace AlsaTec.Tests
             Assert.False(CorelSessionManager.GetApplication().Optimization);
         }
 
+        [Fact]
+        public void SizesThatFailLeaveCorelDrawOptimizationOff()
+        {
+            // A shirt without its size label cannot give the new sizes a label.
+            using (NewProject(Cdr("{\"type\":\"group\",\"children\":[" + Panel("Front1", 5, 20) + "]}")))
+                Assert.True(MainWindow.WaitUntil(() => Log.Contains("Error Applying Grading")));
+            Assert.False(CorelSessionManager.GetApplication().Optimization);
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)] // shirts of 1 and 3 panels average to the base shirt's 2

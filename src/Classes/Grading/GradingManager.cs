@@ -802,6 +802,7 @@ namespace AlsaTec.Classes.Grading
             catch (Exception ex)
             {
                 UpdateLog("Error Applying Grading: " + ex.Message);
+                app.Optimization = false;
             }
         }
         #endregion
