@@ -94,13 +94,13 @@ namespace AlsaTec.User_Controls
             // 
             this.pnlMain.BackColor = System.Drawing.Color.White;
             this.pnlMain.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pnlMain.Controls.Add(this.pnlChangeBackground);
             this.pnlMain.Controls.Add(this.button2);
             this.pnlMain.Controls.Add(this.btnDimension);
             this.pnlMain.Controls.Add(this.button1);
             this.pnlMain.Controls.Add(this.btnPanelName);
             this.pnlMain.Controls.Add(this.btnObjectName);
             this.pnlMain.Controls.Add(this.btnCount);
-            this.pnlMain.Controls.Add(this.pnlChangeBackground);
             this.pnlMain.Controls.Add(this.pnlImage);
             this.pnlMain.Controls.Add(this.flowLayoutPanel1);
             this.pnlMain.Location = new System.Drawing.Point(3, 3);
@@ -117,10 +117,10 @@ namespace AlsaTec.User_Controls
             this.button2.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Bold);
             this.button2.ForeColor = System.Drawing.Color.DimGray;
             this.button2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button2.Location = new System.Drawing.Point(158, 97);
+            this.button2.Location = new System.Drawing.Point(127, 97);
             this.button2.Margin = new System.Windows.Forms.Padding(0);
             this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(97, 30);
+            this.button2.Size = new System.Drawing.Size(128, 30);
             this.button2.TabIndex = 53;
             this.button2.TabStop = false;
             this.button2.Tag = "mt";
