@@ -1,5 +1,7 @@
 using AlsaTec.Classes.Nesting;
 using AlsaTec.Classes.Settings;
+using System;
+using System.Windows.Forms;
 using Xunit;
 
 namespace AlsaTec.Tests
@@ -37,6 +39,25 @@ namespace AlsaTec.Tests
             Assert.False(clsNestingProfile.UpdateProfile(new clsNestingProfile("Other", 1, 1, 0, false)));
             Assert.False(clsNestingProfile.RemoveProfile("Other"));
             Assert.Equal(30, clsNestingProfile.LoadProfiles()[1].SheetWidth);
+        }
+
+        [Fact]
+        public void AddOrUpdateWithEmptyFieldsIsRefusedWithAMessage()
+        {
+            // The dialog opens with its fields empty.
+            Action<Form> addAndUpdate = f =>
+            {
+                foreach (var name in new[] { "btnAdd", "btnUpdate", "btnClose" })
+                    ((Button)f.Controls.Find(name, true)[0]).PerformClick();
+            };
+            using (var dialogs = new Dialogs(addAndUpdate))
+            using (var w = new MainWindow())
+            {
+                w.Click("main_btnSelectMediaNesting");
+                w.Click("nesting_btnManageProfiles");
+                Assert.Equal(2, dialogs.Shown.FindAll(s => s.StartsWith("Invalid Profile:")).Count);
+                Assert.Equal("Default", Assert.Single(clsNestingProfile.LoadProfiles()).ProfileName);
+            }
         }
 
         [Fact]

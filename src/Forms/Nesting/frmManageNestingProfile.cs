@@ -57,19 +57,26 @@ namespace AlsaTec.Forms.Nesting
 
         private clsNestingProfile BuildProfileFromForm()
         {
-            // double.Parse uses the current culture and throws FormatException on blank or
-            // non-numeric text, such as the fields LoadProfiles empties.
+            // Numbers are read in the current culture. Blank or non-numeric text, such as the
+            // fields LoadProfiles empties, is refused with a message and gives null.
+            if (!double.TryParse(txtWidth.Text, out double width) || !double.TryParse(txtHeight.Text, out double height) || !double.TryParse(txtMargin.Text, out double margin))
+            {
+                MessageBox.Show("Width, Height and Margin must be numbers.", "Invalid Profile", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
             return new clsNestingProfile(
                 txtProfileName.Text,
-                double.Parse(txtWidth.Text),
-                double.Parse(txtHeight.Text),
-                double.Parse(txtMargin.Text),
+                width,
+                height,
+                margin,
                 chkShowBorders.Checked);
         }
 
         private void AddProfile()
         {
-            clsNestingProfile.AddProfile(BuildProfileFromForm());
+            clsNestingProfile profile = BuildProfileFromForm();
+            if (profile == null) return;
+            clsNestingProfile.AddProfile(profile);
             MessageBox.Show("Profile added.");
             // Reloading refreshes the list and clears every field and the selection.
             LoadProfiles();
@@ -77,7 +84,9 @@ namespace AlsaTec.Forms.Nesting
 
         private void UpdateProfile()
         {
-            bool success = clsNestingProfile.UpdateProfile(BuildProfileFromForm());
+            clsNestingProfile profile = BuildProfileFromForm();
+            if (profile == null) return;
+            bool success = clsNestingProfile.UpdateProfile(profile);
 
             if (success)
                 MessageBox.Show("Profile updated.");
