@@ -147,6 +147,17 @@ namespace AlsaTec.Tests
         }
 
         [Fact]
+        public void RectangularRunFillsTheSheetBelowItsFullRows()
+        {
+            // 250 small panels of mixed sizes fill about half the sheet; the filled rows give more
+            // than 2000 taken positions above the free ones.
+            string input = NestingInputs.Write(("M", Enumerable.Range(0, 250).Select(i => NestingInputs.Panel("Patch", 1 + i % 7 * 0.13, 1 + i % 5 * 0.17)).ToArray()));
+            var (output, _) = Run(input, "nesting_btnAll", 2);
+            AssertNested(output, 250);
+            Assert.Single(NestingInputs.Sheets(output));
+        }
+
+        [Fact]
         public void VerticalRowWrapsWhenTheNewPanelFitsBelow()
         {
             // The row's tallest panel is 20 high; the 10-high front still fits under it on a 32-high sheet.

@@ -373,11 +373,16 @@ namespace AlsaTec.Classes.Nesting
                 return a.rot.CompareTo(b.rot);
             });
 
+            // Positions whose box overlaps a placed quarter-turned box are taken, so they are
+            // dropped before the limit; else a filled top strip uses it up and the free positions
+            // below are never tried.
+            uniqueCandidates.RemoveAll(c => grid.Query(new RectI(c.x, c.y, c.x + c.rv.WidthScaled, c.y + c.rv.HeightScaled)).Any(r => c.rot % 90 == 0 && r.Rotation % 90 == 0 &&
+                c.x < r.RightScaled && r.LeftScaled < c.x + c.rv.WidthScaled && c.y < r.BottomScaled && r.TopScaled < c.y + c.rv.HeightScaled));
+
             // Limit candidates
             if (uniqueCandidates.Count > 2000)
             {
-                // Candidates past the first 2000 in sorted order are never evaluated, so positions
-                // low on a crowded sheet can be dropped.
+                // Free candidates past the first 2000 in sorted order are never evaluated.
                 uniqueCandidates = uniqueCandidates.GetRange(0, 2000);
             }
 
@@ -936,6 +941,8 @@ namespace AlsaTec.Classes.Nesting
                 SourcePanel = src.SourcePanel,
                 IsNewPositionProposed = false,
                 SourceShapeImageNew = src.SourceShapeImageNew,
+                // The apply loop hands the proposal on to this panel.
+                OriginalPanel = src,
             };
             return c;
         }
@@ -1068,6 +1075,7 @@ namespace AlsaTec.Classes.Nesting
                 // Original must be non-null here; only the name line tolerates a null.
                 SourcePanel = p.Original.SourcePanel;
                 SourceShapeImageNew = p.Original.SourceShapeImageNew;
+                OriginalPanel = p.Original.OriginalPanel;
                 IsNewPositionProposed = true;
                 Proposed_PositionX_Sheet = Unscale(p.LeftScaled);
                 Proposed_PositionY_Sheet = Unscale(p.TopScaled);
