@@ -271,8 +271,17 @@ namespace AlsaTec.Classes.Nesting
                 }
                 else
                 {
-                    // Auto has no placement branch, so it returns only the empty first sheet.
-                    continue;
+                    // Auto uses the general placement, which picks each panel's rotation among the
+                    // allowed ones; a panel no sheet takes opens the next sheet.
+                    foreach (var pnl in seq)
+                    {
+                        NestingPanel tt = ClonePanelForSimulation(pnl);
+                        if (simSheets.Any(sh => TryPlaceRectOnSheet_Normal(tt, sh, typeInfos))) continue;
+                        var s = CreateSimSheet("Sheet" + (simSheets.Count + 1), simSheets[simSheets.Count - 1]);
+                        simSheets.Add(s);
+                        SheetGrid[s] = new RectSpatialGrid(ChooseGridCellSizeForPanels(orderedPanels));
+                        TryPlaceRectOnSheet_Normal(tt, s, typeInfos);
+                    }
                 }
               
             }
@@ -655,8 +664,8 @@ namespace AlsaTec.Classes.Nesting
             long sheetH = Scale(sheet.SheetHeight);
 
             // find type info (for allowed rotations and precomputed variants)
-            var typeInfo = typeInfos.FirstOrDefault(t => t.Prototype == pnl || t.Prototype.PanelName == pnl.PanelName);
-            // This builds type info when the panel's name matches no prototype. Without allowed
+            var typeInfo = typeInfos.FirstOrDefault(t => t.Prototype == pnl || (t.Prototype.PanelName == pnl.PanelName && t.Prototype.PanelWidth == pnl.PanelWidth && t.Prototype.PanelHeight == pnl.PanelHeight));
+            // This builds type info when the panel's name and size match no prototype. Without allowed
             // rotations, it uses 0 only.
             if (typeInfo == null)
             {
@@ -788,10 +797,16 @@ namespace AlsaTec.Classes.Nesting
                 return a.rotation.CompareTo(b.rotation);
             });
 
+            // Positions whose box overlaps a placed quarter-turned box are taken, so they are
+            // dropped before the cap; else a filled top strip uses it up and the free positions
+            // below are never tried.
+            sorted.RemoveAll(c => grid.Query(new RectI(c.left, c.top, c.left + c.rv.WidthScaled, c.top + c.rv.HeightScaled)).Any(r => c.rotation % 90 == 0 && r.Rotation % 90 == 0 &&
+                c.left < r.RightScaled && r.LeftScaled < c.left + c.rv.WidthScaled && c.top < r.BottomScaled && r.TopScaled < c.top + c.rv.HeightScaled));
+
             // cap candidate count for performance
             const int MAX_CAND = 2000;
             // Candidates are sorted by top, then left, then rotation before the cap, so only the
-            // 2000 topmost positions are tried.
+            // 2000 topmost free positions are tried.
             if (sorted.Count > MAX_CAND) sorted = sorted.GetRange(0, MAX_CAND);
 
             // Evaluate candidates in parallel (deterministic chosen via score)
@@ -1227,8 +1242,8 @@ namespace AlsaTec.Classes.Nesting
         }
 
         /// <summary>
-        /// The clone copies the size, name, rotations, source and the eight cushion values. It
-        /// starts without a proposed position.
+        /// The clone copies the size, name, rotations, source and the eight cushion values, and
+        /// keeps the source panel as its OriginalPanel. It starts without a proposed position.
         /// </summary>
         private NestingPanel ClonePanelForSimulation(NestingPanel src)
         {
@@ -1241,7 +1256,8 @@ namespace AlsaTec.Classes.Nesting
                 AllowedRotations = (src.AllowedRotations != null && src.AllowedRotations.Count > 0) ? new List<int>(src.AllowedRotations) : new List<int> { 0 },
                 SourcePanel = src.SourcePanel,
                 IsNewPositionProposed = false,
-                SourceShapeImageNew = src.SourceShapeImageNew
+                SourceShapeImageNew = src.SourceShapeImageNew,
+                OriginalPanel = src
             };
 
             // copy cushion values
@@ -1527,6 +1543,7 @@ namespace AlsaTec.Classes.Nesting
                 // Unlike the name line above, this reads SourcePanel without a null check on
                 // Original.
                 SourcePanel = p.Original.SourcePanel;
+                OriginalPanel = p.Original.OriginalPanel;
                 IsNewPositionProposed = true;
                 Proposed_PositionX_Sheet = Unscale(p.LeftScaled);
                 Proposed_PositionY_Sheet = Unscale(p.TopScaled);
