@@ -867,16 +867,18 @@ namespace AlsaTec.Forms.General
         }
         private void Nesting_btnChangeCDRFile_Click( object sender, EventArgs e )
         {
-            OpenFileDialog Ofd = new OpenFileDialog();
-            Ofd.Filter = "CDR File|*.cdr";
-            if (Ofd.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog Ofd = new OpenFileDialog())
             {
-                // The form is reset before the new path is put in the label, because
-                // InitializeNesting reads its input path from that label.
-                ResetForm( false, false, false, true, true );
-                Nesting_lblNestingInput.Text = Ofd.FileName;
-                InitializeNesting();
-                Nesting_lblNestingOutput.Text = nest.TempFilePath;
+                Ofd.Filter = "CDR File|*.cdr";
+                if (Ofd.ShowDialog() == DialogResult.OK)
+                {
+                    // The form is reset before the new path is put in the label, because
+                    // InitializeNesting reads its input path from that label.
+                    ResetForm( false, false, false, true, true );
+                    Nesting_lblNestingInput.Text = Ofd.FileName;
+                    InitializeNesting();
+                    Nesting_lblNestingOutput.Text = nest.TempFilePath;
+                }
             }
         }
         private void BtnResetGroups_Click( object sender, EventArgs e )
@@ -896,7 +898,7 @@ namespace AlsaTec.Forms.General
                 // Rebuilding the item viewers is allowed only at the loaded step.
                 nest.LoadNestingItemViewers();
             }
-            else if (nest.CurrentStep == CurrentNestingStep.Step04_FileSaved)
+            else if (nest.CurrentStep == CurrentNestingStep.Step03_NestingApplied || nest.CurrentStep == CurrentNestingStep.Step04_FileSaved)
             {
                 MessageBox.Show( "Cannot Reset Data. Media Nesting has already been applied.", "Data Not Loaded", MessageBoxButtons.OK, MessageBoxIcon.Error );
             }
