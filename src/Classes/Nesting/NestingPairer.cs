@@ -85,9 +85,12 @@ namespace AlsaTec.Classes.Nesting
                 var B = panels[j];
                 if ( A.IsPaired || B.IsPaired ) return;
 
-                // The pattern cache is keyed by normalized names, so a later pair with the same
-                // names reuses the placement even if their shapes differ.
-                string key = NormalizeName( A.PanelName ) + "_" + NormalizeName( B.PanelName );
+                // The pattern cache is keyed by normalized names and the outlines' box sizes, as
+                // panels of one name and size share one outline, so a reused placement's paths
+                // are this pair's.
+                var boxA = geometryCache[i].BoundingBox;
+                var boxB = geometryCache[j].BoundingBox;
+                string key = NormalizeName( A.PanelName ) + "_" + NormalizeName( B.PanelName ) + "_" + boxA.Width + "x" + boxA.Height + "_" + boxB.Width + "x" + boxB.Height;
 
                 // attempt to find cached pattern
                 CandidatePlacement candidate = null;
@@ -120,8 +123,8 @@ namespace AlsaTec.Classes.Nesting
                             long m = (long)Math.Round( Margin * ScaleFactor );
 
                             // B is placed to the right, left, above or below A with the margin
-                            // between them, or centered on A. Only the box positions are used, so
-                            // the outlines are not checked for overlap.
+                            // between them, or centered on A. A placement whose outlines come
+                            // closer than the margin is skipped below.
                             var translations = new List<(long x, long y)>()
                             {
                                 ( bboxA.Right + m - bboxB.Left, 0 ), // right
@@ -133,6 +136,9 @@ namespace AlsaTec.Classes.Nesting
                             foreach ( var t in translations )
                             {
                                 Path64 pathB_candidate = GeometryUtils.TranslateScaledPath( pathB_rot, t.x, t.y );
+                                // Overlapping outlines can't both be cut, so such a placement is never merged.
+                                if ( Clipper.Intersect( new Paths64 { pathA_rot }, Clipper.InflatePaths( new Paths64 { pathB_candidate }, m, JoinType.Miter, EndType.Polygon ), FillRule.NonZero ).Any( p => Math.Abs( Clipper.Area( p ) ) > 0 ) )
+                                    continue;
                                 BoundingBox combinedBBox = GeometryUtils.GetCombinedBoundingBox( pathA_rot, pathB_candidate );
 
                                 // Check sheet fit: combined bbox must fit within sheet (scale conversions)
@@ -308,15 +314,17 @@ namespace AlsaTec.Classes.Nesting
             {
                 try
                 {
-                    double SourcePanel_PositionX_Corel = clsSheet.Normal2CorelPosX( merged.PositionX, merged.PanelWidth );
-                    double SourcePanel_PositionY_Corel = clsSheet.Normal2CorelPosY( merged.PositionY, merged.CanvasHeight, merged.PanelHeight );
                     this.CorelApp.ActiveDocument.ClearSelection();
 
-                    a.SourcePanel.SetPosition( (float)SourcePanel_PositionX_Corel, (float)SourcePanel_PositionY_Corel );
-                    if ( placement.RotationB == 180 )
-                        b.SourcePanel.Rotate( 180 );
-
-                    b.SourcePanel.SetPosition( (float)SourcePanel_PositionX_Corel, (float)(SourcePanel_PositionY_Corel + merged.PanelHeight) );
+                    // Each shape takes its rotation and is centred on its placed outline's box. As
+                    // with the merged position above, a path unit is 1 / ScaleFactor of the page
+                    // with Y up, so the centre of a box is its page centre.
+                    var boxA = GeometryUtils.GetBoundingBox( pathA );
+                    var boxB = GeometryUtils.GetBoundingBox( pathB );
+                    a.SourcePanel.Rotate( placement.RotationA );
+                    b.SourcePanel.Rotate( placement.RotationB );
+                    a.SourcePanel.SetPosition( (boxA.Left + boxA.Right) / 2.0 / ScaleFactor, (boxA.Top + boxA.Bottom) / 2.0 / ScaleFactor );
+                    b.SourcePanel.SetPosition( (boxB.Left + boxB.Right) / 2.0 / ScaleFactor, (boxB.Top + boxB.Bottom) / 2.0 / ScaleFactor );
 
                     a.SourcePanel.AddToSelection();
                     b.SourcePanel.AddToSelection();
@@ -332,7 +340,8 @@ namespace AlsaTec.Classes.Nesting
             }
             try
             {
-                merged.SourceShapeImageNew = DrawSinglePath64ToImage( best, (int)bbox.Width, (int)bbox.Height, ScaleFactor );
+                // At the panels' preview scale of 0.1 pixel per scaled unit.
+                merged.SourceShapeImageNew = DrawSinglePath64ToImage( best, (int)(bbox.Width / 10), (int)(bbox.Height / 10), ScaleFactor );
             }
             catch
             {
@@ -366,7 +375,7 @@ namespace AlsaTec.Classes.Nesting
 
         /// <summary>
         /// Makes a transparent bitmap of at least 1 by 1 pixel with a black border; the path itself
-        /// is not drawn. It is sized in scaled units, which can make a very large bitmap.
+        /// is not drawn.
         /// </summary>
         private Bitmap DrawSinglePath64ToImage( Path64 pathScaled, int widthPx, int heightPx, long scale )
         {
