@@ -303,6 +303,7 @@ namespace AlsaTec.User_Controls
             this.lblMismatch.Tag = "";
             this.lblMismatch.Text = "Font Mismatch";
             this.lblMismatch.UseVisualStyleBackColor = false;
+            this.lblMismatch.Click += new System.EventHandler(this.LblMismatch_Click);
             // 
             // lblTextAlignment
             // 
@@ -321,6 +322,7 @@ namespace AlsaTec.User_Controls
             this.lblTextAlignment.Tag = "";
             this.lblTextAlignment.Text = "Not Aligned";
             this.lblTextAlignment.UseVisualStyleBackColor = false;
+            this.lblTextAlignment.Click += new System.EventHandler(this.LblTextAlignment_Click);
             // 
             // flowLayoutPanel1
             // 
@@ -561,7 +563,7 @@ namespace AlsaTec.User_Controls
                 // The copy count is the number of rows under the chosen column. The sample text
                 // shows at most the first three values.
                 NumberOfCopies = data.RowsDataList.Count;
-                NumberOfCopiesChanged.Invoke(this, EventArgs.Empty);
+                NumberOfCopiesChanged?.Invoke(this, EventArgs.Empty);
                 lblSelectedCount.Text = @"Count: " + NumberOfCopies;
                 if (data.RowsDataList.Count > 2)
                 {
@@ -581,7 +583,7 @@ namespace AlsaTec.User_Controls
                 }
                 lblCount.BackColor = Color.FromArgb(7, 81, 176);
                 IsMappingDone = true;
-                MappingChanged.Invoke(this, EventArgs.Empty);
+                MappingChanged?.Invoke(this, EventArgs.Empty);
             }
             else
             {
@@ -610,12 +612,12 @@ namespace AlsaTec.User_Controls
                 {
                     lblCount.BackColor = Color.Red;
                     IsMappingDone = false;
-                    MappingChanged.Invoke(this, EventArgs.Empty);
+                    MappingChanged?.Invoke(this, EventArgs.Empty);
                     return;
                 }
                 lblCount.BackColor = Color.FromArgb(7, 81, 176);
                 IsMappingDone = true;
-                MappingChanged.Invoke(this, EventArgs.Empty);
+                MappingChanged?.Invoke(this, EventArgs.Empty);
             }
             else
             {
@@ -624,11 +626,11 @@ namespace AlsaTec.User_Controls
                 IsChangable = false;
                 lblCount.BackColor = Color.FromArgb(7, 81, 176);
                 IsMappingDone = true;
-                MappingChanged.Invoke(this, EventArgs.Empty);
+                MappingChanged?.Invoke(this, EventArgs.Empty);
                 cboExcelData.Enabled = false;
                 NumberOfCopies = 0;
                 lblSelectedCount.Text = @"Count: " + NumberOfCopies;
-                NumberOfCopiesChanged.Invoke(this, EventArgs.Empty);
+                NumberOfCopiesChanged?.Invoke(this, EventArgs.Empty);
                 // Clearing the selection comes last. SelectedIndexChanged then sees -1 and only
                 // blanks the sample text, so NumberOfCopies stays 0.
                 cboExcelData.SelectedIndex = -1;

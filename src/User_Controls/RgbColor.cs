@@ -69,9 +69,10 @@ namespace AlsaTec.User_Controls
                 if (this.txt_R.Text != "" && this.txt_G.Text != "" && this.txt_B.Text != "")
                 {
 
-                    this.ColorData_R = Convert.ToInt32(this.txt_R.Text);
-                    this.ColorData_G = Convert.ToInt32(this.txt_G.Text);
-                    this.ColorData_B = Convert.ToInt32(this.txt_B.Text);
+                    int r = Convert.ToInt32(this.txt_R.Text), g = Convert.ToInt32(this.txt_G.Text), b = Convert.ToInt32(this.txt_B.Text);
+                    this.ColorData_R = r;
+                    this.ColorData_G = g;
+                    this.ColorData_B = b;
                 }
 
             }

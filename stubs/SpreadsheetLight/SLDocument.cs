@@ -67,7 +67,7 @@ namespace SpreadsheetLight
             stats.StartRow = cells.Keys.Min(k => k.Row);
             stats.EndRowIndex = cells.Keys.Max(k => k.Row);
             stats.StartColumn = cells.Keys.Min(k => k.Column);
-            stats.EndColumn = cells.Keys.Max(k => k.Column);
+            stats.EndColumnIndex = cells.Keys.Max(k => k.Column);
             return stats;
         }
 

@@ -16,7 +16,7 @@ namespace AlsaTec.Tests
                     new[] { "Ann", "7", "x", "M", "L" },
                     new[] { "Bob", "12", null, "S", null },
                 }, null),
-                ("Second", new[] { new[] { "A" } }, null));
+                ("Second", new[] { new[] { null, "Name", "Number" }, new[] { null, "Ann", "7" } }, null));
             var excel = new ExcelData(path);
             excel.LoadAllSheetNames();
             excel.LoadAllTeams(0);
@@ -28,6 +28,12 @@ namespace AlsaTec.Tests
             Assert.Equal(new[] { "Ann", "Bob" }, excel.GetOneColumnData("Name").RowsDataList);
             Assert.Equal(new[] { "L" }, excel.GetOneColumnData("Size-2").RowsDataList);
             Assert.Equal("(Selected Sheet: Players)", excel.GetSelectedDataInfo());
+
+            // A used range that starts in column B is read to its last column.
+            excel.LoadAllTeams(1);
+            excel.LoadExcelData(0);
+            Assert.Equal(new[] { "Column1", "Name", "Number" }, excel.ColumnsNameList);
+            Assert.Equal(new[] { "7" }, excel.GetOneColumnData("Number").RowsDataList);
         }
 
         [Fact]

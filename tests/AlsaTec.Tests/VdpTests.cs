@@ -102,10 +102,17 @@ namespace AlsaTec.Tests
                 Assert.True(Loaded(main));
                 string output = main.Get<LinkLabel>("variable_llblOuputCDRFile").Text;
                 Assert.NotEqual(cdr, output);
+                // The file is reported loaded once its groups are read.
+                string log = main.Get<RichTextBox>("main_rtbLog").Text;
+                Assert.True(log.LastIndexOf("Group Label Data found") < log.IndexOf("File Loaded in"));
 
-                // Preview of a group opens frmPreview.
+                // Preview of a group opens frmPreview; a text's font and alignment buttons show their details.
                 Find<Button>(main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls[0], "btnPreview").PerformClick();
                 Assert.Contains(dialogs.Shown, s => s.StartsWith("Preview"));
+                Find<Button>(Mappers(main)[0], "lblMismatch").PerformClick();
+                Find<Button>(Mappers(main)[0], "lblTextAlignment").PerformClick();
+                Assert.Contains(dialogs.Shown, s => s.StartsWith(": Font Detail is as under:"));
+                Assert.Contains(dialogs.Shown, s => s.StartsWith(": Alignment 1: Center"));
 
                 // Apply is refused while the placeholder is neither mapped nor kept.
                 foreach (var dm in Mappers(main).Where(d => d.SourceData.Content != Order))
@@ -253,6 +260,8 @@ namespace AlsaTec.Tests
                 Workbooks.Write(xlsx, ("Players", new[] { new[] { "Name", "Number" }, new[] { "Ann", "7" }, new[] { "Ben", "10" }, new[] { "Cal", "23" }, new[] { "Dan", "4" } }, null));
                 main.Click("variable_btnReloadExcelData");
                 Assert.True(MainWindow.WaitUntil(() => Mappers(main).Count == 6 && !Mappers(main).Contains(before[0]) && main.Get<FlowLayoutPanel>("variable_flpButtons02").Enabled));
+                // Each group keeps only its own panel's outline, not those of the first load too.
+                Assert.All(main.Get<FlowLayoutPanel>("variable_flpShirtsData").Controls.OfType<ShirtManager>(), r => Assert.Single(r.SourceData.PanelDataPoints));
                 foreach (var dm in Mappers(main))
                 {
                     if (dm.SourceData.Content == Order) Find<CheckBox>(dm, "cbxSetMapping").Checked = false;

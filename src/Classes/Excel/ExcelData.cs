@@ -149,8 +149,10 @@ namespace AlsaTec.Classes.Excel
                         sl.SelectWorksheet(SheetName);
 
                         SLWorksheetStatistics sheetstat = sl.GetWorksheetStatistics();
-                        int columns = sheetstat.NumberOfColumns;
-                        int rowend = sheetstat.NumberOfRows;
+                        // The used range may start after column A or row 1, so its end indexes are
+                        // the last column and row to read.
+                        int columns = sheetstat.EndColumnIndex;
+                        int rowend = sheetstat.EndRowIndex;
                         // Row 1 holds the headers in single-team sheets.
                         int rowstart = 2;
                         ReadAppropriateRows(sl, columns, rowstart, rowend);

@@ -16,6 +16,7 @@ namespace AlsaTec.Classes.Excel
         public static List<string> ReadHeaders(string filePath)
         {
             int isFirstRowHeader = 0;
+            OleDbConnection con = null;
 
             try
             {
@@ -37,7 +38,7 @@ namespace AlsaTec.Classes.Excel
                 {
                     connect = $"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={filePath};Extended Properties=\"Excel 8.0;HDR=" + header + ";IMEX=1\"";
                 }
-                OleDbConnection con = new OleDbConnection(connect);
+                con = new OleDbConnection(connect);
 
                 con.Open();
                 // Only the first table the schema lists is read. Names ending in "_" are skipped,
@@ -61,8 +62,7 @@ namespace AlsaTec.Classes.Excel
                         name = "NULL";
                     }
                     // These suffixes are checked one after another, so three copies of "A" give A,
-                    // A_X and A_XX. Suffixes stack only up to A_XXXXXX, and past that a duplicate
-                    // can still slip in.
+                    // A_X and A_XX; the last one is added until the name is new.
                     if (headers.Contains(name))
                         name += "_X";
 
@@ -73,7 +73,7 @@ namespace AlsaTec.Classes.Excel
                     if (headers.Contains(name))
                         name += "XX";
 
-                    if (headers.Contains(name))
+                    while (headers.Contains(name))
                         name += "XXX";
                     headers.Add(name);
                 }
@@ -86,6 +86,10 @@ namespace AlsaTec.Classes.Excel
                 MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
             }
+            finally
+            {
+                con?.Dispose();
+            }
         }
 
         /// <summary>
@@ -95,6 +99,7 @@ namespace AlsaTec.Classes.Excel
         public static DataTable exceldata(string filePath)
         {
             int isFirstRowHeader = 1;
+            OleDbConnection con = null;
             try
             {
                 DataTable dt = new DataTable();
@@ -110,7 +115,7 @@ namespace AlsaTec.Classes.Excel
                 {
                     connect = $"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={filePath};Extended Properties=\"Excel 8.0;HDR=" + header + ";IMEX=1\"";
                 }
-                OleDbConnection con = new OleDbConnection(connect);
+                con = new OleDbConnection(connect);
 
                 con.Open();
                 String sheet1 = con.GetOleDbSchemaTable(global::System.Data.OleDb.OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" }).Rows[0]["TABLE_NAME"].ToString();
@@ -133,6 +138,10 @@ namespace AlsaTec.Classes.Excel
             {
                 MessageBox.Show(ex.Message, "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return null;
+            }
+            finally
+            {
+                con?.Dispose();
             }
         }
     }

@@ -365,11 +365,12 @@ namespace AlsaTec.Classes.VDP
 
         public static void SortByY(Application app)
         {
-            // Throws on an empty layer, because First() needs at least one shape; SortByName
-            // guards this case.
             var shapes = app.ActiveDocument.ActivePage.ActiveLayer.Shapes.Cast<Shape>().ToList()
                                 .OrderBy(s => s.BottomY)
                                 .ToList();
+
+            // An empty layer has nothing to sort, as in SortByName.
+            if (shapes.Count == 0) return;
 
             // Send the first shape to the back
             shapes.First().OrderToBack();
@@ -443,7 +444,11 @@ namespace AlsaTec.Classes.VDP
             }
 
 
-            new Thread(DoLoadVDMData) { Priority = ThreadPriority.Highest }.Start();
+            var thdLoader = new Thread(DoLoadVDMData) { Priority = ThreadPriority.Highest };
+            thdLoader.Start();
+            // Called while a file loads, the load waits for the group data before it reports the
+            // file loaded and gives the buttons back.
+            if (Thread.CurrentThread == thdFileLoader) thdLoader.Join();
         }
 
 
@@ -455,6 +460,8 @@ namespace AlsaTec.Classes.VDP
 
                 //The list of shapes which will be updated with shirts position
                 ShirtSizesData = new List<ShirtInternalData>();
+                // Outlines of an earlier load would be linked to groups with the same label.
+                ExistingPanelPoints = new List<ExistingPanelPointData>();
 
                 for (int j = 0; j < ShirtDataList.Count; j++)
                 {
@@ -636,23 +643,23 @@ namespace AlsaTec.Classes.VDP
                 options.ImageType = cdrImageType.cdrRGBColorImage;
 
                 // Specify the file path and name
-                string exportPath = Path.ChangeExtension(Path.GetTempFileName(), ".jpg");
+                string tempPath = Path.GetTempFileName();
+                string exportPath = Path.ChangeExtension(tempPath, ".jpg");
                 try
                 {
-                    // Export the image
+                    // Export the image; its stream stays open while the preview shows it.
                     app.ActiveDocument.Export(exportPath, cdrFilter.cdrJPEG, cdrExportRange.cdrCurrentSelection, options);
-                    Image img;
                     using (var fs = new FileStream(exportPath, FileMode.Open, FileAccess.Read))
+                    using (Image img = Image.FromStream(fs))
+                    using (var frmPreview = new Forms.General.frmPreview(img))
                     {
-                        img = Image.FromStream(fs);
+                        frmPreview.ShowDialog();
                     }
-
-                    var frmPreview = new Forms.General.frmPreview(img);
-                    frmPreview.ShowDialog();
 
                 }
                 finally
                 {
+                    File.Delete(tempPath);
                     if (File.Exists(exportPath))
                         File.Delete(exportPath);
 
@@ -1048,7 +1055,7 @@ namespace AlsaTec.Classes.VDP
                 SortByName(app);
 
                 // Ends the command group opened at the start, so all placing can be undone as one
-                // step; on an exception this and the optimization reset are not reached.
+                // step; on an exception the catch below ends both.
                 app.ActiveDocument.EndCommandGroup();
 
                 app.Optimization = false;
@@ -1061,6 +1068,10 @@ namespace AlsaTec.Classes.VDP
             }
             catch (Exception ex)
             {
+                // The command group and optimization are ended here as well, so CorelDRAW
+                // refreshes again after a failed placing.
+                app.ActiveDocument.EndCommandGroup();
+                app.Optimization = false;
                 UpdateLog(Classes.General.ExceptionReader.GetExceptionMessage(ex, "Applying VDM on Shirts"));
                 CurrentStep = ManagementStep.Step05_Loaded;
                 if (StepChanged != null) StepChanged.Invoke(this, EventArgs.Empty);
