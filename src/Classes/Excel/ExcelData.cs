@@ -130,8 +130,8 @@ namespace AlsaTec.Classes.Excel
                         if (SelectedTeamIndex + 1 < TeamNames.Count)
                         {
                             // A team's data stops on the row just before the next title block
-                            // ends.
-                            rowend = TeamsDataDetail[SelectedTeamIndex + 1].EndRowIndex - 1;
+                            // starts.
+                            rowend = TeamsDataDetail[SelectedTeamIndex + 1].StartRowIndex - 1;
                         }
                         else
                         {
