@@ -19,7 +19,10 @@ import json, os, re, sys
 path, folder = sys.argv[1:3]
 dll = open(os.path.join(folder, "Assemblies", "Corel.Interop.CorelDRAW.dll"), "rb").read()
 version = re.search("FileVersion".encode("utf-16-le") + rb"(?:\x00\x00)+((?:[0-9.]\x00)+)", dll).group(1).decode("utf-16-le")
-s = json.load(open(path)) if os.path.exists(path) else {}
+try:
+    s = json.load(open(path)) if os.path.exists(path) else {}
+except ValueError:
+    sys.exit()  # a file that isn't JSON is left to the program, which keeps it as settings.json.bak
 if not s.get("CorelFolderPath"):
     s["CorelFolderPath"], s["CorelDrawVersion"] = folder, version
     os.makedirs(os.path.dirname(path), exist_ok=True)
