@@ -867,19 +867,18 @@ namespace AlsaTec.Forms.General
         }
         private void Nesting_btnChangeCDRFile_Click( object sender, EventArgs e )
         {
-            using (OpenFileDialog Ofd = new OpenFileDialog())
+            OpenFileDialog Ofd = new OpenFileDialog();
+            Ofd.Filter = "CDR File|*.cdr";
+            if (Ofd.ShowDialog() == DialogResult.OK)
             {
-                Ofd.Filter = "CDR File|*.cdr";
-                if (Ofd.ShowDialog() == DialogResult.OK)
-                {
-                    // The form is reset before the new path is put in the label, because
-                    // InitializeNesting reads its input path from that label.
-                    ResetForm( false, false, false, true, true );
-                    Nesting_lblNestingInput.Text = Ofd.FileName;
-                    InitializeNesting();
-                    Nesting_lblNestingOutput.Text = nest.TempFilePath;
-                }
+                // The form is reset before the new path is put in the label, because
+                // InitializeNesting reads its input path from that label.
+                ResetForm( false, false, false, true, true );
+                Nesting_lblNestingInput.Text = Ofd.FileName;
+                InitializeNesting();
+                Nesting_lblNestingOutput.Text = nest.TempFilePath;
             }
+            Ofd.Dispose();
         }
         private void BtnResetGroups_Click( object sender, EventArgs e )
         {
