@@ -1066,7 +1066,7 @@ namespace AlsaTec.Forms.General
             this.export_btnGenerateJPG.TabIndex = 3;
             this.export_btnGenerateJPG.Tag = "mb";
             this.export_btnGenerateJPG.Text = "JPG";
-            this.export_btnGenerateJPG.Click += new System.EventHandler(this.Nesting_btnGenerateJPG_Click);
+            this.export_btnGenerateJPG.Click += new System.EventHandler(this.Export_btnGenerateJPG_Click);
             // 
             // export_btnGeneratePdf
             // 

@@ -557,7 +557,7 @@ namespace AlsaTec.Forms.General
                 nest.StartMediaNesting();
             }
         }
-        private void Nesting_btnGenerateJPG_Click( object sender, EventArgs e )
+        private void Export_btnGenerateJPG_Click( object sender, EventArgs e )
         {
             if (export == null)
             {
