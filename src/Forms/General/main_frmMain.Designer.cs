@@ -221,7 +221,7 @@ namespace AlsaTec.Forms.General
             this.main_tcMain.SelectedIndex = 0;
             this.main_tcMain.SizeMode = TabSizeMode.Fixed;
             this.main_tcMain.TabIndex = 0;
-            this.main_tcMain.SelectedIndexChanged += new System.EventHandler(this.TabControl1_SelectedIndexChanged);
+            this.main_tcMain.SelectedIndexChanged += new System.EventHandler(this.TcMain_SelectedIndexChanged);
             // 
             // main_01_tpGrading
             // 

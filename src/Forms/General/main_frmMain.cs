@@ -525,7 +525,7 @@ namespace AlsaTec.Forms.General
             ThemeManager.ApplyTheme(this);
         }
 
-        private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void TcMain_SelectedIndexChanged(object sender, EventArgs e)
         {
         }
 
