@@ -76,7 +76,7 @@ namespace AlsaTec
 
                 // If we reach here, the interop is usable
                 main_frmMain.is_CIV_loaded = true;
-                main_frmMain.CIV_Full_Name = asm.GetName().Version.ToString();
+                main_frmMain.CIV_Version = asm.GetName().Version.ToString();
             }
             catch
             {

@@ -156,7 +156,7 @@ namespace AlsaTec.Tests
             using (var dialogs = new Dialogs())
             using (var main = new MainWindow())
             {
-                AlsaTec.Forms.General.main_frmMain.CIV_Full_Name = "24.0.0.0";
+                AlsaTec.Forms.General.main_frmMain.CIV_Version = "24.0.0.0";
                 main.Click("main_btnCorelInfo");
                 Assert.True(MainWindow.WaitUntil(() => dialogs.Shown.Count > 0));
                 Assert.Equal(": Assembly Details: V.24.0.0.0", dialogs.Shown[0]);

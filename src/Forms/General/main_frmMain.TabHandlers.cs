@@ -452,9 +452,9 @@ namespace AlsaTec.Forms.General
         {
             try
             {
-                if (CIV_Full_Name != null)
+                if (CIV_Version != null)
                 {
-                    MessageBox.Show( "Assembly Details: V." + CIV_Full_Name ?? "" );
+                    MessageBox.Show( "Assembly Details: V." + CIV_Version );
                 }
                 // Nothing is opened while no Corel folder has been configured.
                 if (SettingsManager.Current.CorelFolderPath != "")

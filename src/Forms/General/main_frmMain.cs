@@ -35,7 +35,7 @@ namespace AlsaTec.Forms.General
         /// reads it.
         /// </summary>
         public static bool is_CIV_loaded = false;
-        internal static string CIV_Full_Name;
+        internal static string CIV_Version;
         private clsCustomFontsManager fm;
         private List<clsNestingProfile> ProfilesData;
         private CDRManager mgr;
