@@ -320,8 +320,7 @@ namespace AlsaTec.Forms.General
                 var ok = CorelDrawPathFinder.ValidateCorelDRAWPAth(ref info);
                 if (ok && is_CIV_loaded)
                 {
-                    var VersionCoral = SettingsManager.Current.CorelDrawVersion;
-                    main_btnCorelInfo.Text = "CorelDRAW " + VersionCoral + " Connected";
+                    main_btnCorelInfo.Text = "CorelDRAW " + SettingsManager.Current.CorelDrawVersion + " Connected";
                 }
                 else if (ok)
                 {
