@@ -103,9 +103,9 @@ namespace AlsaTec
             // if couldn't get the Corel folder path, ask user to install Corel or select path manually
             if (string.IsNullOrEmpty(_settings.CorelFolderPath))
             {
-                using (var frmRebrand = new frmSetInstallationPath(false))
+                using (var frmSet = new frmSetInstallationPath(false))
                 {
-                    frmRebrand.ShowDialog();
+                    frmSet.ShowDialog();
                 }
             }
         }
