@@ -226,16 +226,16 @@ namespace AlsaTec.Classes.CorelDraw
         /// A valid install has both interop DLLs under ProgramFolderPath\Assemblies. The version
         /// comes from the CorelDRAW interop DLL.
         /// </summary>
-        public static bool ValidateCorelDRAWPAth(ref CorelDrawInstallationInfo path)
+        public static bool ValidateCorelDRAWPAth(ref CorelDrawInstallationInfo installation)
         {
             string assemblyFolderName = "Assemblies";
             string corelDraw = "Corel.Interop.CorelDRAW.dll";
             string corelDraw_vgCore = "Corel.Interop.VGCore.dll";
 
 
-            if (Directory.Exists(path.ProgramFolderPath))
+            if (Directory.Exists(installation.ProgramFolderPath))
             {
-                string programFolderPath = path.ProgramFolderPath + "\\" + assemblyFolderName;
+                string programFolderPath = installation.ProgramFolderPath + "\\" + assemblyFolderName;
                 if (Directory.Exists(programFolderPath))
                 {
                     string filePath = programFolderPath + "\\" + corelDraw;
@@ -243,7 +243,7 @@ namespace AlsaTec.Classes.CorelDraw
                     if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                     {
                         FileVersionInfo info = FileVersionInfo.GetVersionInfo(filePath);
-                        path.CorelDRAWVersion = info.FileVersion;
+                        installation.CorelDRAWVersion = info.FileVersion;
                         return true;
                     }
                     return false;
