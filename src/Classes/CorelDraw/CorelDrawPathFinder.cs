@@ -106,7 +106,6 @@ namespace AlsaTec.Classes.CorelDraw
                             string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
-                                string verinfo = FileVersionInfo.GetVersionInfo(filePath).FileVersion;
                                 return PathBy64;
                             }
 
