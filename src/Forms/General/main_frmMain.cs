@@ -340,10 +340,10 @@ namespace AlsaTec.Forms.General
 
                 hot_llblHotFolderPath.Text = SettingsManager.Current.HotFolderPath;
                 #region Show Help if not visible before.
-                // The tutorial opens on first run only. PbxTutorial_Click sets and saves the flag.
+                // The tutorial opens on first run only. ShowTutorial sets and saves the flag.
                 if (!SettingsManager.Current.IsTutorialShown)
                 {
-                    PbxTutorial_Click(this, EventArgs.Empty);
+                    ShowTutorial(this, EventArgs.Empty);
                 }
                 #endregion
 
@@ -472,7 +472,7 @@ namespace AlsaTec.Forms.General
             catch (Exception) { }
         }
 
-        private void PbxTutorial_Click(object sender, EventArgs e)
+        private void ShowTutorial(object sender, EventArgs e)
         {
             #region Show Tutorial
             frmInfo frmTutorial = new frmInfo();
