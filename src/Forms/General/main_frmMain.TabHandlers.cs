@@ -113,8 +113,8 @@ namespace AlsaTec.Forms.General
             this.BeginInvoke( new MethodInvoker( ((GradingManager)sender).LoadSizingForm ) );
         }
         #endregion
-        #region Main Settings
-        #region Event Handlers
+        #region Variable Data, Media Nesting and Export
+        #region Variable Data and general buttons
         private void BtnChangeExcelFile_Click( object sender, EventArgs e )
         {
             ChangeExcelData( () =>
@@ -510,7 +510,7 @@ namespace AlsaTec.Forms.General
             }
         }
         #endregion
-        #region Methods
+        #region Media Nesting and Export
 
         private void Nesting_btnApplyChanges_Click( object sender, EventArgs e )
         {
