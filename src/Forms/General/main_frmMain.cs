@@ -289,7 +289,7 @@ namespace AlsaTec.Forms.General
 
         #endregion
 
-        #region Form Initialize -> btnLoad_Click -> InitializeCDRManager -> mgr_ActionFinished
+        #region Form Initialize, general buttons and InitializeCDRManager
 
         private void FrmMain_Load(object sender, EventArgs e)
         {
