@@ -29,11 +29,11 @@ namespace AlsaTec.Classes.CorelDraw
                     string[] subdirectoryEntries = Directory.GetDirectories(ProgramFilesPath);
                     foreach (string subdirectory in subdirectoryEntries)
                     {
-                        string programFolderPath = subdirectory + "\\" + programFolderName64 + "\\" + assemblyFolderName;
-                        if (Directory.Exists(programFolderPath))
+                        string assembliesFolderPath = subdirectory + "\\" + programFolderName64 + "\\" + assemblyFolderName;
+                        if (Directory.Exists(assembliesFolderPath))
                         {
-                            string filePath = programFolderPath + "\\" + corelDraw;
-                            string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
+                            string filePath = assembliesFolderPath + "\\" + corelDraw;
+                            string filePath_vgcore = assembliesFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
                                 // Saved as the installation chooser saves them: the folder above
@@ -56,11 +56,11 @@ namespace AlsaTec.Classes.CorelDraw
                     string[] subdirectoryEntries = Directory.GetDirectories(ProgramFilesPath_x86);
                     foreach (string subdirectory in subdirectoryEntries)
                     {
-                        string programFolderPath = subdirectory + "\\" + programFolderName + "\\" + assemblyFolderName;
-                        if (Directory.Exists(programFolderPath))
+                        string assembliesFolderPath = subdirectory + "\\" + programFolderName + "\\" + assemblyFolderName;
+                        if (Directory.Exists(assembliesFolderPath))
                         {
-                            string filePath = programFolderPath + "\\" + corelDraw;
-                            string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
+                            string filePath = assembliesFolderPath + "\\" + corelDraw;
+                            string filePath_vgcore = assembliesFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
                                 SettingsManager.Current.CorelFolderPath = subdirectory + "\\" + programFolderName;
@@ -99,11 +99,11 @@ namespace AlsaTec.Classes.CorelDraw
                     foreach (string subdirectory in subdirectoryEntries)
                     {
                         string PathBy64 = subdirectory + "\\" + programFolderName64;
-                        string programFolderPath = PathBy64 + "\\" + assemblyFolderName;
-                        if (Directory.Exists(programFolderPath))
+                        string assembliesFolderPath = PathBy64 + "\\" + assemblyFolderName;
+                        if (Directory.Exists(assembliesFolderPath))
                         {
-                            string filePath = programFolderPath + "\\" + corelDraw;
-                            string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
+                            string filePath = assembliesFolderPath + "\\" + corelDraw;
+                            string filePath_vgcore = assembliesFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
                                 return PathBy64;
@@ -119,11 +119,11 @@ namespace AlsaTec.Classes.CorelDraw
                     string[] subdirectoryEntries = Directory.GetDirectories(ProgramFilesPath_x86);
                     foreach (string subdirectory in subdirectoryEntries)
                     {
-                        string programFolderPath = subdirectory + "\\" + programFolderName + "\\" + assemblyFolderName;
-                        if (Directory.Exists(programFolderPath))
+                        string assembliesFolderPath = subdirectory + "\\" + programFolderName + "\\" + assemblyFolderName;
+                        if (Directory.Exists(assembliesFolderPath))
                         {
-                            string filePath = programFolderPath + "\\" + corelDraw;
-                            string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
+                            string filePath = assembliesFolderPath + "\\" + corelDraw;
+                            string filePath_vgcore = assembliesFolderPath + "\\" + corelDraw_vgCore;
                             if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                             {
                                 return subdirectory + "\\" + programFolderName;
@@ -234,11 +234,11 @@ namespace AlsaTec.Classes.CorelDraw
 
             if (Directory.Exists(installation.ProgramFolderPath))
             {
-                string programFolderPath = installation.ProgramFolderPath + "\\" + assemblyFolderName;
-                if (Directory.Exists(programFolderPath))
+                string assembliesFolderPath = installation.ProgramFolderPath + "\\" + assemblyFolderName;
+                if (Directory.Exists(assembliesFolderPath))
                 {
-                    string filePath = programFolderPath + "\\" + corelDraw;
-                    string filePath_vgcore = programFolderPath + "\\" + corelDraw_vgCore;
+                    string filePath = assembliesFolderPath + "\\" + corelDraw;
+                    string filePath_vgcore = assembliesFolderPath + "\\" + corelDraw_vgCore;
                     if (File.Exists(filePath) && File.Exists(filePath_vgcore))
                     {
                         FileVersionInfo info = FileVersionInfo.GetVersionInfo(filePath);
