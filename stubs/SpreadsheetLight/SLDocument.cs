@@ -64,9 +64,7 @@ namespace SpreadsheetLight
         {
             var stats = new SLWorksheetStatistics();
             if (cells.Count == 0) return stats;
-            stats.StartRow = cells.Keys.Min(k => k.Row);
             stats.EndRowIndex = cells.Keys.Max(k => k.Row);
-            stats.StartColumn = cells.Keys.Min(k => k.Column);
             stats.EndColumnIndex = cells.Keys.Max(k => k.Column);
             return stats;
         }
