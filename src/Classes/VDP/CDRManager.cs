@@ -310,14 +310,9 @@ namespace AlsaTec.Classes.VDP
                 SortByY(app);
                 CenterAndZoom();
 
-                string s = app.ActivePage.Name.ToString();
-                var mh = app.ActivePage.Shapes;
-
 
                 ShapesList = new List<Shape>();
                 depth = 1;
-
-                var ShapeList = new List<ShapeCMYKColorData>();
 
 
                 UpdateLog("CorelDraw Version:" + app.Version);
@@ -327,8 +322,6 @@ namespace AlsaTec.Classes.VDP
 
                 CenterAndZoom();
 
-
-                string _tempPNG = Environment.CurrentDirectory + "\\temp.png";
 
                 var totalTime = DateTime.Now.Subtract(dt1);
                 UpdateLog("File Loaded in " + totalTime.Minutes + " Min: " + totalTime.Seconds + " Sec.");
@@ -718,7 +711,6 @@ namespace AlsaTec.Classes.VDP
             for (var i = 1; i <= shapes.Count; i++)
             {
                 Shape s = shapes[i];
-                var st = s.Type;
 
                 // Every top-level shape is renamed by its 1-based index in the page collection;
                 // only groups are kept as size groups.
