@@ -672,12 +672,11 @@ namespace AlsaTec.Classes.VDP
                 var nodes = lll.GetCurveInfo();
 
                 boundary.Delete();
-                var scaleFactor = ScaleFactor;
                 foreach (var node in nodes)
                 {
                     double x = node.PositionX;
                     double y = node.PositionY;
-                    test.Add(NestingPanel.GetPoint64(x, y, source_shape, scaleFactor));
+                    test.Add(NestingPanel.GetPoint64(x, y, source_shape, ScaleFactor));
                 }
 
 
@@ -890,7 +889,7 @@ namespace AlsaTec.Classes.VDP
                 for (int j = 0; j < ShirtSizesData.Count; j++)
                 {
                     ShirtInternalData sid = ShirtSizesData[j];
-                    var sourceShape = (Shape)sid.SourceShape;
+                    var sourceShape = sid.SourceShape;
 
                     double iHeight = sourceShape.SizeHeight;
                     double iWidth = sourceShape.SizeWidth;
@@ -973,7 +972,7 @@ namespace AlsaTec.Classes.VDP
                                         // before duplicating; each copy is a snapshot of the
                                         // source at that moment, and the source is deleted once
                                         // all its copies are placed.
-                                        mainShape.Text.set_Contents(cdrTextFrames.cdrNativeText, (val));
+                                        mainShape.Text.set_Contents(cdrTextFrames.cdrNativeText, val);
                                         // Only the first integer found among the changeable fields
                                         // is kept; it is appended to the copy's name so copies
                                         // carrying a number can be told apart.
