@@ -279,9 +279,9 @@ namespace AlsaTec.Classes.VDP
                     UpdateLog("Accessing CorelDraw Application.....");
                 }
             }
-            catch (Exception obj)
+            catch (Exception ex)
             {
-                MessageBox.Show("Error Loading File: \n" + obj.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Error Loading File: \n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
         public void CloseAndCreateNewCorelApp()
@@ -664,19 +664,19 @@ namespace AlsaTec.Classes.VDP
         {
             try
             {
-                Path64 test = new Path64();
+                Path64 outline = new Path64();
                 // A boundary curve is created only to read the outline's nodes and is deleted
                 // right after, leaving the document unchanged.
                 var boundary = source_shape.CreateBoundary(0, 0, false, false);
-                var lll = boundary.Curve.GetPolyline(0);
-                var nodes = lll.GetCurveInfo();
+                var polyline = boundary.Curve.GetPolyline(0);
+                var nodes = polyline.GetCurveInfo();
 
                 boundary.Delete();
                 foreach (var node in nodes)
                 {
                     double x = node.PositionX;
                     double y = node.PositionY;
-                    test.Add(NestingPanel.GetPoint64(x, y, source_shape, ScaleFactor));
+                    outline.Add(NestingPanel.GetPoint64(x, y, source_shape, ScaleFactor));
                 }
 
 
@@ -690,7 +690,7 @@ namespace AlsaTec.Classes.VDP
                 d.PositionY = clsSheet.Corel2NormalPosY(source_shape.PositionY, Canvas_Height, 0);
                 d.SizeLabel = size_label;
                 d.ObjectName = source_shape.Name;
-                d.PathData = test;
+                d.PathData = outline;
                 d.DrawSinglePath64ToImage(0.1, 2);
                 ExistingPanelPoints.Add(d);
             }
@@ -976,9 +976,9 @@ namespace AlsaTec.Classes.VDP
                                         // Only the first integer found among the changeable fields
                                         // is kept; it is appended to the copy's name so copies
                                         // carrying a number can be told apart.
-                                        if (!isNumberFound && int.TryParse(val, out int J))
+                                        if (!isNumberFound && int.TryParse(val, out int number))
                                         {
-                                            textDataField = J;
+                                            textDataField = number;
                                             isNumberFound = true;
                                         }
                                     }
