@@ -412,8 +412,8 @@ namespace AlsaTec.User_Controls
                 // The first shape is the reference that every other shape's font and alignment is
                 // compared against. An empty TextFieldList throws here, and the catch below
                 // reports it.
-                String Font = (((CD.Shape)SourceData.TextFieldList[0]).Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name);
-                String Alignment = GetAlignment(((CD.Shape)SourceData.TextFieldList[0]).Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
+                String Font = SourceData.TextFieldList[0].Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name;
+                String Alignment = GetAlignment(SourceData.TextFieldList[0].Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
                 int count = 1;
                 font_names = "Font Detail is as under:\n";
                 Boolean FontSame = true;
@@ -421,13 +421,13 @@ namespace AlsaTec.User_Controls
 
                 foreach (CD.Shape shape in SourceData.TextFieldList)
                 {
-                    String fontName = (((CD.Shape)shape).Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name);
+                    String fontName = shape.Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name;
                     font_names += "Font " + count + ": " + fontName + "\n";
                     if (fontName != Font)
                     {
                         FontSame = false;
                     }
-                    String SAlignment = GetAlignment(((CD.Shape)shape).Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
+                    String SAlignment = GetAlignment(shape.Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
                     alignment_names += "Alignment " + count + ": " + SAlignment + "\n";
                     if (SAlignment != Alignment)
                     {
