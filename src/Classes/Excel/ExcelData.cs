@@ -236,7 +236,7 @@ namespace AlsaTec.Classes.Excel
         {
             System.Data.DataTable table = new System.Data.DataTable();
 
-            int MaxRowCount_Total_Amount_HashValue = 0;
+            int maxRowCount = 0;
             // Add Columns. Number of rows will be max of 'source'
             for(int i = 0; i < source.Count; i++)
             {
@@ -244,13 +244,13 @@ namespace AlsaTec.Classes.Excel
                 // ReadAppropriateRows already makes them.
                 table.Columns.Add(source[i].ColumnHeader);
                 table.Columns[i].AllowDBNull = true;
-                if(source[i].RowsDataList.Count > MaxRowCount_Total_Amount_HashValue)
+                if(source[i].RowsDataList.Count > maxRowCount)
                 {
-                    MaxRowCount_Total_Amount_HashValue = source[i].RowsDataList.Count;
+                    maxRowCount = source[i].RowsDataList.Count;
                 }
             }
             // Add Rows
-            for (int i = 0; i < MaxRowCount_Total_Amount_HashValue; i++)
+            for (int i = 0; i < maxRowCount; i++)
             {
                 List<string> outlist = new List<string>();
                 int j = 0;
