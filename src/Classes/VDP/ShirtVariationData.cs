@@ -63,12 +63,12 @@ namespace AlsaTec.Classes.VDP
         {
             // FirstOrDefault returns null when there is no match, and that null picks the create
             // branch below.
-            var isContentFound = AllDataList.FirstOrDefault(i => i.Content == content);
-            if (isContentFound != null)
+            var existing = AllDataList.FirstOrDefault(i => i.Content == content);
+            if (existing != null)
             {
-                // ShapesDetailedData is a class, so isContentFound.TextFieldList would reach the
+                // ShapesDetailedData is a class, so existing.TextFieldList would reach the
                 // same list; the index lookup gives the same result.
-                var index = AllDataList.IndexOf(isContentFound);
+                var index = AllDataList.IndexOf(existing);
                 AllDataList[index].TextFieldList.Add(sd);
             }
             else
