@@ -43,8 +43,8 @@ namespace AlsaTec.Classes.Excel
                 con.Open();
                 // Only the first table the schema lists is read. Names ending in "_" are skipped,
                 // and the table then stays empty.
-                String sheet1 = con.GetOleDbSchemaTable(global::System.Data.OleDb.OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" }).Rows[0]["TABLE_NAME"].ToString();
-                if (sheet1.EndsWith("_") == false)
+                String sheet1 = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" }).Rows[0]["TABLE_NAME"].ToString();
+                if (!sheet1.EndsWith("_"))
                 {
                     // Closing brackets are doubled so a sheet name that contains "]" still works
                     // inside the bracketed identifier.
@@ -118,8 +118,8 @@ namespace AlsaTec.Classes.Excel
                 con = new OleDbConnection(connect);
 
                 con.Open();
-                String sheet1 = con.GetOleDbSchemaTable(global::System.Data.OleDb.OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" }).Rows[0]["TABLE_NAME"].ToString();
-                if (sheet1.EndsWith("_") == false)
+                String sheet1 = con.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new Object[] { null, null, null, "TABLE" }).Rows[0]["TABLE_NAME"].ToString();
+                if (!sheet1.EndsWith("_"))
                 {
                     OleDbDataAdapter cmd = new OleDbDataAdapter("SELECT  * FROM [" + sheet1.Replace("]", "]]") + "]", con);
                     dt.Locale = System.Globalization.CultureInfo.CurrentCulture;
