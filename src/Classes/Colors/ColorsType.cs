@@ -1,10 +1,10 @@
 namespace AlsaTec.Classes.Colors
 {
+    /// <summary>
+    /// Identifies which source field of ColorData holds the colour.
+    /// </summary>
     public enum ColorsType
     {
-        /// <summary>
-        /// Identifies which source field of ColorData holds the colour.
-        /// </summary>
         CMYK,
         RGB,
         HEX
