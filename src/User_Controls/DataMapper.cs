@@ -412,8 +412,8 @@ namespace AlsaTec.User_Controls
                 // The first shape is the reference that every other shape's font and alignment is
                 // compared against. An empty TextFieldList throws here, and the catch below
                 // reports it.
-                String Font = SourceData.TextFieldList[0].Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name;
-                String Alignment = GetAlignment(SourceData.TextFieldList[0].Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
+                String firstFont = SourceData.TextFieldList[0].Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name;
+                String firstAlignment = GetAlignment(SourceData.TextFieldList[0].Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
                 int count = 1;
                 font_names = "Font Detail is as under:\n";
                 Boolean FontSame = true;
@@ -423,13 +423,13 @@ namespace AlsaTec.User_Controls
                 {
                     String fontName = shape.Text.get_FontProperties(CD.cdrTextFrames.cdrTextFrame).Name;
                     font_names += "Font " + count + ": " + fontName + "\n";
-                    if (fontName != Font)
+                    if (fontName != firstFont)
                     {
                         FontSame = false;
                     }
                     String SAlignment = GetAlignment(shape.Text.get_AlignProperties(CD.cdrTextFrames.cdrTextFrame).Alignment);
                     alignment_names += "Alignment " + count + ": " + SAlignment + "\n";
-                    if (SAlignment != Alignment)
+                    if (SAlignment != firstAlignment)
                     {
                         AlignmentSame = false;
                     }
@@ -440,15 +440,15 @@ namespace AlsaTec.User_Controls
                 if (FontSame)
                 {
                     lblMismatch.BackColor = Color.FromArgb(7, 81, 176);
-                    lblMismatch.Text = Font;
+                    lblMismatch.Text = firstFont;
                 }
                 if (AlignmentSame)
                 {
                     lblTextAlignment.BackColor = Color.FromArgb(7, 81, 176);
-                    lblTextAlignment.Text = Alignment;
+                    lblTextAlignment.Text = firstAlignment;
                     // A uniform alignment other than "Center" is still flagged in orange. This
                     // compares against the exact string GetAlignment returns.
-                    if (Alignment != "Center")
+                    if (firstAlignment != "Center")
                     {
                         lblTextAlignment.BackColor = Color.Orange;
                     }
@@ -524,8 +524,8 @@ namespace AlsaTec.User_Controls
             }
             // Text up to 50 characters is shown whole; anything longer is cut to 40 characters
             // plus "...". For example, 60 characters become 43.
-            String Text = Data.Length <= 50 ? Data : Data.Substring(0, 40) + "...";
-            lblManualData.Text = "Manual Data: " + Text;
+            String shownText = Data.Length <= 50 ? Data : Data.Substring(0, 40) + "...";
+            lblManualData.Text = "Manual Data: " + shownText;
         }
 
         /// <summary>
