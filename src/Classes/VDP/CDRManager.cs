@@ -785,7 +785,7 @@ namespace AlsaTec.Classes.VDP
         public void UpdateLog(string msg)
         {
             // The newline is part of the time format, so every log entry starts on its own line.
-            string currentDate = DateTime.Now.ToString("\nhh:mm:ss: ") + msg;
+            string entry = DateTime.Now.ToString("\nhh:mm:ss: ") + msg;
 
             if (rtbLog.InvokeRequired)
             {
@@ -794,7 +794,7 @@ namespace AlsaTec.Classes.VDP
                 return;
             }
 
-            rtbLog.AppendText(currentDate);
+            rtbLog.AppendText(entry);
             rtbLog.SelectionStart = rtbLog.TextLength;
             rtbLog.SelectionLength = 0;
             rtbLog.ScrollToCaret();
