@@ -232,7 +232,7 @@ namespace AlsaTec.Classes.Excel
         /// Builds the table with as many rows as the longest column. Shorter columns are padded
         /// with "".
         /// </summary>
-        public static System.Data.DataTable GetDataAsList(List<ExcelRowData> source)
+        public static System.Data.DataTable GetDataAsTable(List<ExcelRowData> source)
         {
             System.Data.DataTable table = new System.Data.DataTable();
 
