@@ -309,7 +309,7 @@ namespace AlsaTec.Classes.Nesting
             merged.PositionX = ((double)bbox.Left) / ScaleFactor;
             // Y is turned from the path's upward top into a distance measured down from the top of
             // the canvas.
-            merged.PositionY = ((double)((merged.CanvasHeight * ScaleFactor) - bbox.Top)) / ScaleFactor;
+            merged.PositionY = ((merged.CanvasHeight * ScaleFactor) - bbox.Top) / ScaleFactor;
             if ( CorelApp != null )
             {
                 try

@@ -154,8 +154,8 @@ namespace AlsaTec.Classes.Nesting
                 {
                     // point element
                     CurveElement curve_element = curveElements[i];
-                    double x = (double)curve_element.PositionX;
-                    double y = (double)curve_element.PositionY;
+                    double x = curve_element.PositionX;
+                    double y = curve_element.PositionY;
                     // The scale factor is read on each point, so every point of one outline uses
                     // whatever setting is current when it is read.
                     int ScaleFactor = Settings.SettingsManager.Current.ScaleFactor;

@@ -393,7 +393,7 @@ namespace AlsaTec.Classes.Nesting
 
             var parallelOptions = new ParallelOptions
             {
-                MaxDegreeOfParallelism = Math.Max(1, Math.Min(MaxParallelism, (int)Environment.ProcessorCount))
+                MaxDegreeOfParallelism = Math.Max(1, Math.Min(MaxParallelism, Environment.ProcessorCount))
             };
 
             // Candidates are evaluated concurrently. Only the comparison against and replacement
@@ -955,7 +955,7 @@ namespace AlsaTec.Classes.Nesting
             clsSheet prevRealSheet = null;
             if (AllCreatedSheets.Count > 0)
             {
-                prevRealSheet = (clsSheet)AllCreatedSheets[AllCreatedSheets.Count - 1];
+                prevRealSheet = AllCreatedSheets[AllCreatedSheets.Count - 1];
             }
             // The real sheet number is preincremented, so numbering starts at 1 for each nester
             // instance. The previous real sheet is passed for relative positioning.
@@ -1057,7 +1057,7 @@ namespace AlsaTec.Classes.Nesting
         private static double Unscale(long scaled)
         {
             int SCALE = 1000;
-            return (double)scaled / (double)SCALE;
+            return (double)scaled / SCALE;
         }
 
         private class PlacedRectAsNestingWrapper : NestingPanel

@@ -783,7 +783,7 @@ namespace AlsaTec.Classes.Nesting
                 // then ORed with the low 32 bits of left. Rotation bits can therefore meet left
                 // bits, two different candidates can share a key, and only the first one kept
                 // survives.
-                long key = (long)((c.left & 0xffffffffL)) | (((long)(c.top & 0xffffffffL)) << 32) ^ ((long)c.rotation);
+                long key = (c.left & 0xffffffffL) | ((c.top & 0xffffffffL) << 32) ^ c.rotation;
                 if (!uniq.ContainsKey(key)) uniq[key] = c;
             }
 
