@@ -148,13 +148,12 @@ namespace AlsaTec.Classes.Nesting
                                     continue;
 
                                 // Estimate saving from bounding-box areas: sum of single areas vs combined area
-                                double unionAreaInts = (double)(combinedBBox.Width) / (double) ScaleFactor * ((double)(combinedBBox.Height) / (double) ScaleFactor);
-                                double areaUnionMm2 = unionAreaInts;
+                                double areaUnion = (double)(combinedBBox.Width) / ScaleFactor * ((double)(combinedBBox.Height) / ScaleFactor);
                                 double areaASum = (double)bboxA.Width / (double)ScaleFactor * ((double)bboxA.Height / (double)ScaleFactor);
                                 double areaBSumTrans = (double)bboxB.Width / (double)ScaleFactor * ((double)bboxB.Height / (double)ScaleFactor);
                                 double areaSum = areaASum + areaBSumTrans;
 
-                                double savingPotential = areaSum - areaUnionMm2;
+                                double savingPotential = areaSum - areaUnion;
                                 if ( savingPotential > bestSaving )
                                 {
                                     bestSaving = savingPotential;
@@ -385,7 +384,6 @@ namespace AlsaTec.Classes.Nesting
             using ( Graphics g = Graphics.FromImage( bmp ) )
             {
                 g.Clear( System.Drawing.Color.Transparent );
-                var bbox = GeometryUtils.GetBoundingBox( pathScaled );
                 g.DrawRectangle( Pens.Black, 0, 0, bmp.Width - 1, bmp.Height - 1 );
             }
             return bmp;

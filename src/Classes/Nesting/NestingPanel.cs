@@ -136,7 +136,6 @@ namespace AlsaTec.Classes.Nesting
         public List<ExistingPanelPointData> DoLoadPanelPoints(List<ExistingPanelPointData> data )
         {
             //load panel path data
-            List<ExistingPanelPointData> result = data;
             // Sizes are compared with a 0.001 tolerance because document sizes come back as
             // doubles and exact equality would miss matches.
             ExistingPanelPointData existing = data.FirstOrDefault( i => Math.Abs( i.Height - SourcePanel.SizeHeight ) < 0.001 && Math.Abs( i.Width - SourcePanel.SizeWidth ) < 0.001 && i.ObjectName == this.PanelName);
@@ -175,7 +174,7 @@ namespace AlsaTec.Classes.Nesting
                     PositionY = SourcePanel.PositionY,
                     ObjectName = this.PanelName,
                 };
-                result.Add( ext2 );
+                data.Add( ext2 );
             }
             else
             {
@@ -184,7 +183,7 @@ namespace AlsaTec.Classes.Nesting
                 DrawSinglePath64ToImage( ObjectPositionData2, ParentSize, 0.1, 2 );
             }
             IsPanelDataLoaded = true;
-            return result;
+            return data;
         }
         #endregion
         #region Panel Helpers

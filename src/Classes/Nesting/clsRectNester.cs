@@ -92,9 +92,8 @@ namespace AlsaTec.Classes.Nesting
 
                     AllCreatedSheets.Add(realSheet);
                     if (simSheet.PanelsList == null) continue;
-                    foreach (var simPanelObj in simSheet.PanelsList)
+                    foreach (var simNp in simSheet.PanelsList)
                     {
-                        var simNp = simPanelObj;
                         // orijinal NestingPanel nesnesine uygula
                         var orig = simNp.OriginalPanel ?? simNp;
                         orig.IsNewPositionProposed = true;
@@ -260,17 +259,16 @@ namespace AlsaTec.Classes.Nesting
             var existingRects = new List<PlacedRect>();
             if (sheet.PanelsList != null)
             {
-                foreach (var p in sheet.PanelsList)
+                foreach (var np in sheet.PanelsList)
                 {
                     // Placements made by this nester are wrapped, so their exact scaled geometry
                     // can be reused without going through double values.
-                    if (p is PlacedRectAsNestingWrapper wrapper)
+                    if (np is PlacedRectAsNestingWrapper wrapper)
                     {
                         existingRects.Add(wrapper.Placed);
                     }
                     else
                     {
-                        var np = p as NestingPanel;
                         // Any other entry is assumed to be a NestingPanel. A null entry would
                         // throw here.
                         if (np.IsNewPositionProposed)
@@ -719,8 +717,7 @@ namespace AlsaTec.Classes.Nesting
             }
 
             // Combine: strongly prioritize position, then compactness, then efficiency
-            double score = (weightedArea * 1.0) + (compactness * 10.0) + ((1.0 - efficiency) * 1000.0);
-            return score;
+            return (weightedArea * 1.0) + (compactness * 10.0) + ((1.0 - efficiency) * 1000.0);
         }
 
         private RotatedRect BuildRotatedRectFor(double width, double height, int rotationDegrees)
@@ -931,7 +928,7 @@ namespace AlsaTec.Classes.Nesting
             if (src == null) return null;
             // Only geometry, name, rotations and source references are copied. Proposal fields
             // start cleared, so the simulation never writes to the caller's panels.
-            var c = new NestingPanel
+            return new NestingPanel
             {
                 PanelWidth = src.PanelWidth,
                 PanelHeight = src.PanelHeight,
@@ -944,7 +941,6 @@ namespace AlsaTec.Classes.Nesting
                 // The apply loop hands the proposal on to this panel.
                 OriginalPanel = src,
             };
-            return c;
         }
 
         /// <summary>

@@ -699,23 +699,22 @@ namespace AlsaTec.Classes.Nesting
                     else
                     {
                         // a real NestingPanel with proposed placement
-                        var prL = ex;
-                        if (prL.IsNewPositionProposed)
+                        if (ex.IsNewPositionProposed)
                         {
                             var rectObb = new PlacedRect
                             {
-                                OriginalPanel = prL,
-                                Rotation = EnumToAngleInt(prL.ProposedAngle),
-                                LeftScaled = Scale(prL.Proposed_PositionX_Sheet),
-                                TopScaled = Scale(prL.Proposed_PositionY_Sheet),
-                                WidthScaled = Scale(prL.PanelWidth),
-                                HeightScaled = Scale(prL.PanelHeight)
+                                OriginalPanel = ex,
+                                Rotation = EnumToAngleInt(ex.ProposedAngle),
+                                LeftScaled = Scale(ex.Proposed_PositionX_Sheet),
+                                TopScaled = Scale(ex.Proposed_PositionY_Sheet),
+                                WidthScaled = Scale(ex.PanelWidth),
+                                HeightScaled = Scale(ex.PanelHeight)
                             };
                             // Only angles that are not quarter turns get corners here. Quarter
                             // turns are tested as axis-aligned boxes.
                             if (rectObb.Rotation % 90 != 0)
                             {
-                                var rv = BuildRotatedRectFor(prL.PanelWidth, prL.PanelHeight, rectObb.Rotation);
+                                var rv = BuildRotatedRectFor(ex.PanelWidth, ex.PanelHeight, rectObb.Rotation);
                                 rectObb.Corners = BuildObbCornersAbsolute(rectObb.LeftScaled, rectObb.TopScaled, rv);
                             }
                             existing.Add(rectObb);
@@ -979,8 +978,7 @@ namespace AlsaTec.Classes.Nesting
             }
 
             // final score (lower is better)
-            double score = topLeftScore * 1.0 + wallHugScore * 10.0 + (1.0 - waste) * 1000.0;
-            return score;
+            return topLeftScore * 1.0 + wallHugScore * 10.0 + (1.0 - waste) * 1000.0;
         }
 
         // -------------------------
