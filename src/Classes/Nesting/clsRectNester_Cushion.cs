@@ -317,8 +317,8 @@ namespace AlsaTec.Classes.Nesting
                 var pc180_180 = pnl.Cushion_180_180;
                 var pc180_0 = pnl.Cushion_180_0;
 
-                var uniqueWidths = Scale(lastPanel.Proposed_PositionX_Sheet);
-                var uniqueHeights = Scale(lastPanel.Proposed_PositionY_Sheet);
+                var lstPropX = Scale(lastPanel.Proposed_PositionX_Sheet);
+                var lstPropY = Scale(lastPanel.Proposed_PositionY_Sheet);
                 var objMargin = Scale(SelectedProfile.ObjectMargin);
            
                 // If the last panel's angle is neither 0 nor 180, both proposed coordinates stay 0
@@ -334,29 +334,29 @@ namespace AlsaTec.Classes.Nesting
                         // 500, the new X is 3500, which unscales to 35 before the margin is added.
                         // The larger of the two cushion values is the one used, and it also picks
                         // the angle.
-                        proposedX_sheet = uniqueWidths + pWidth - pc0_0;
+                        proposedX_sheet = lstPropX + pWidth - pc0_0;
                     }
                     else
                     {
                         angle = 180;
-                        proposedX_sheet = uniqueWidths + pWidth - pc0_180;
+                        proposedX_sheet = lstPropX + pWidth - pc0_180;
                         
                     }
-                    proposedY_sheet = uniqueHeights;
+                    proposedY_sheet = lstPropY;
                 }
                 else if (lastPanel.ProposedAngle == ShapeAngle.Angle_180)
                 {
                     if (pc180_0 > pc180_180)
                     {
                         angle = 0;
-                        proposedX_sheet = uniqueWidths + pWidth - pc180_0;
+                        proposedX_sheet = lstPropX + pWidth - pc180_0;
                     }
                     else
                     {
                         angle = 180;
-                        proposedX_sheet = uniqueWidths + pWidth - pc180_180;
+                        proposedX_sheet = lstPropX + pWidth - pc180_180;
                     }
-                    proposedY_sheet = uniqueHeights;
+                    proposedY_sheet = lstPropY;
                 }
 
 
@@ -373,7 +373,7 @@ namespace AlsaTec.Classes.Nesting
                     var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelHeight).Distinct().ToList();
                     var last_height = Scale(finn.Max());
 
-                    proposedY_sheet = uniqueHeights + last_height + objMargin;
+                    proposedY_sheet = lstPropY + last_height + objMargin;
                     angle = 0;
 
                     // Vertical overflow check
@@ -505,8 +505,8 @@ namespace AlsaTec.Classes.Nesting
 
  
 
-                var uniqueWidths = Scale(lastPanel.Proposed_PositionX_Sheet);
-                var uniqueHeights = Scale(lastPanel.Proposed_PositionY_Sheet);
+                var lstPropX = Scale(lastPanel.Proposed_PositionX_Sheet);
+                var lstPropY = Scale(lastPanel.Proposed_PositionY_Sheet);
                 var objMargin = Scale(SelectedProfile.ObjectMargin);
               
 
@@ -520,28 +520,28 @@ namespace AlsaTec.Classes.Nesting
                         // The panel is turned sideways, so its height runs along the row. For
                         // example, with last X 2000, height 3000 and Cushion_90_90 400, the new X
                         // is 4600.
-                        proposedX_sheet = uniqueWidths + pHeight - pc90_90;
+                        proposedX_sheet = lstPropX + pHeight - pc90_90;
                     }
                     else
                     {
                         angle = 270;
-                        proposedX_sheet = uniqueWidths + pHeight - pc90_270;
+                        proposedX_sheet = lstPropX + pHeight - pc90_270;
                     }
-                    proposedY_sheet = uniqueHeights;
+                    proposedY_sheet = lstPropY;
                 }
                 else if (lastPanel.ProposedAngle == ShapeAngle.Angle_270)
                 {
                     if (pc270_90 > pc270_270)
                     {
                         angle = 90;
-                        proposedX_sheet = uniqueWidths + pHeight - pc270_90;
+                        proposedX_sheet = lstPropX + pHeight - pc270_90;
                     }
                     else
                     {
                         angle = 270;
-                        proposedX_sheet = uniqueWidths + pHeight - pc270_270;
+                        proposedX_sheet = lstPropX + pHeight - pc270_270;
                     }
-                    proposedY_sheet = uniqueHeights;
+                    proposedY_sheet = lstPropY;
                 }
                 
                 
@@ -557,7 +557,7 @@ namespace AlsaTec.Classes.Nesting
                     var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelWidth).Distinct().ToList();
                     var last_height = Scale(finn.Max());
 
-                    proposedY_sheet = uniqueHeights + last_height + objMargin;
+                    proposedY_sheet = lstPropY + last_height + objMargin;
                     // After a wrap, a row always restarts at the base angle.
                     angle = 90;
 
