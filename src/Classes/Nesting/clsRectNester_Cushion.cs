@@ -214,7 +214,7 @@ namespace AlsaTec.Classes.Nesting
                     foreach (var pnl in seq)
                     {
                         bool placed = false;
-                        NestingPanel tt = ClonePanelForSimulation(pnl);
+                        NestingPanel clone = ClonePanelForSimulation(pnl);
 
                         // First-fit runs over all sheets in order. Each attempt looks only at the
                         // last panel placed on that sheet, so only a wrap that runs past the sheet
@@ -222,7 +222,7 @@ namespace AlsaTec.Classes.Nesting
                         for (int si = 0; si < simSheets.Count; si++)
                         {
 
-                            if (TryPlaceRectOnSheetVertical(tt, simSheets[si], typeInfos))
+                            if (TryPlaceRectOnSheetVertical(clone, simSheets[si], typeInfos))
                             {
                                 placed = true;
                                 break;
@@ -237,7 +237,7 @@ namespace AlsaTec.Classes.Nesting
                             SheetGrid[s] = new RectSpatialGrid(ChooseGridCellSizeForPanels(orderedPanels));
                             // An empty sheet always accepts a panel at the origin, so the result
                             // here is not checked.
-                            TryPlaceRectOnSheetVertical(tt, s, typeInfos);
+                            TryPlaceRectOnSheetVertical(clone, s, typeInfos);
                         }
                     }
                 }
@@ -246,12 +246,12 @@ namespace AlsaTec.Classes.Nesting
                     foreach (var pnl in seq)
                     {
                         bool placed = false;
-                        NestingPanel tt = ClonePanelForSimulation(pnl);
+                        NestingPanel clone = ClonePanelForSimulation(pnl);
 
                         for (int si = 0; si < simSheets.Count; si++)
                         {
 
-                            if (TryPlaceRectOnSheetHorizontal(tt, simSheets[si], typeInfos))
+                            if (TryPlaceRectOnSheetHorizontal(clone, simSheets[si], typeInfos))
                             {
                                 placed = true;
                                 break;
@@ -262,7 +262,7 @@ namespace AlsaTec.Classes.Nesting
                             var s = CreateSimSheet("Sheet" + (simSheets.Count + 1), simSheets.Count > 0 ? simSheets[simSheets.Count - 1] : null);
                             simSheets.Add(s);
                             SheetGrid[s] = new RectSpatialGrid(ChooseGridCellSizeForPanels(orderedPanels));
-                            TryPlaceRectOnSheetHorizontal(tt, s, typeInfos);
+                            TryPlaceRectOnSheetHorizontal(clone, s, typeInfos);
                         }
 
                        
@@ -275,12 +275,12 @@ namespace AlsaTec.Classes.Nesting
                     // allowed ones; a panel no sheet takes opens the next sheet.
                     foreach (var pnl in seq)
                     {
-                        NestingPanel tt = ClonePanelForSimulation(pnl);
-                        if (simSheets.Any(sh => TryPlaceRectOnSheet_Normal(tt, sh, typeInfos))) continue;
+                        NestingPanel clone = ClonePanelForSimulation(pnl);
+                        if (simSheets.Any(sh => TryPlaceRectOnSheet_Normal(clone, sh, typeInfos))) continue;
                         var s = CreateSimSheet("Sheet" + (simSheets.Count + 1), simSheets[simSheets.Count - 1]);
                         simSheets.Add(s);
                         SheetGrid[s] = new RectSpatialGrid(ChooseGridCellSizeForPanels(orderedPanels));
-                        TryPlaceRectOnSheet_Normal(tt, s, typeInfos);
+                        TryPlaceRectOnSheet_Normal(clone, s, typeInfos);
                     }
                 }
               
@@ -370,8 +370,8 @@ namespace AlsaTec.Classes.Nesting
                     // A row is every panel on this sheet whose Y exactly equals the last panel's
                     // Y. The new row starts below the tallest panel in that row. The list is never
                     // empty, because the last panel itself matches.
-                    var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelHeight).Distinct().ToList();
-                    var last_height = Scale(finn.Max());
+                    var rowHeights = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelHeight).Distinct().ToList();
+                    var last_height = Scale(rowHeights.Max());
 
                     proposedY_sheet = lstPropY + last_height + objMargin;
                     angle = 0;
@@ -451,8 +451,8 @@ namespace AlsaTec.Classes.Nesting
 
                     proposedX_sheet = 0;
 
-                    var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelHeight).Distinct().ToList();
-                    var last_height = Scale(finn.Max());
+                    var rowHeights = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelHeight).Distinct().ToList();
+                    var last_height = Scale(rowHeights.Max());
 
                     proposedY_sheet = lstPropY + last_height + objMargin;
                     angle = 0;
@@ -554,8 +554,8 @@ namespace AlsaTec.Classes.Nesting
 
                     // In a sideways row, PanelWidth is the vertical extent, so the tallest width
                     // in the row sets the step down to the next row.
-                    var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelWidth).Distinct().ToList();
-                    var last_height = Scale(finn.Max());
+                    var rowHeights = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelWidth).Distinct().ToList();
+                    var last_height = Scale(rowHeights.Max());
 
                     proposedY_sheet = lstPropY + last_height + objMargin;
                     // After a wrap, a row always restarts at the base angle.
@@ -630,8 +630,8 @@ namespace AlsaTec.Classes.Nesting
 
                     proposedX_sheet = 0;
 
-                    var finn = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelWidth).Distinct().ToList();
-                    var last_height = Scale(finn.Max());
+                    var rowHeights = sheet.PanelsList.Where(i => i.Proposed_PositionY_Sheet == unscaled_last_y_sheet).Select(i => i.PanelWidth).Distinct().ToList();
+                    var last_height = Scale(rowHeights.Max());
 
                     proposedY_sheet = lstPropY + last_height + objMargin;
                     angle = 90;
