@@ -17,7 +17,7 @@ namespace AlsaTec.Classes.Nesting
         /// <summary>
         /// Text log of the run, exposed as a public field rather than a property.
         /// </summary>
-        public string _logg;
+        public string Log;
 
         public NestingCompletedArgs()
         {

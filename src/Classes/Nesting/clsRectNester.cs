@@ -118,14 +118,14 @@ namespace AlsaTec.Classes.Nesting
                 }
 
                 UpdateProgress("Nesting Completed. Returning sheets.");
-                NestingCompleted?.Invoke(this, new NestingCompletedArgs() { CreatedSheets = this.AllCreatedSheets, GroupNumber = GroupNumber, _logg = _log.ToString() });
+                NestingCompleted?.Invoke(this, new NestingCompletedArgs() { CreatedSheets = this.AllCreatedSheets, GroupNumber = GroupNumber, Log = _log.ToString() });
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "RectNester Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 // NestingCompleted is raised even on failure, carrying whatever sheets were built
                 // before the error.
-                NestingCompleted?.Invoke(this, new NestingCompletedArgs() { CreatedSheets = this.AllCreatedSheets, GroupNumber = GroupNumber, _logg = _log.ToString() });
+                NestingCompleted?.Invoke(this, new NestingCompletedArgs() { CreatedSheets = this.AllCreatedSheets, GroupNumber = GroupNumber, Log = _log.ToString() });
             }
         }
 

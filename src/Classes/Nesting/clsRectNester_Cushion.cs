@@ -142,7 +142,7 @@ namespace AlsaTec.Classes.Nesting
                 {
                     CreatedSheets = AllCreatedSheets,
                     GroupNumber = this.GroupNumber,
-                    _logg = _log.ToString()
+                    Log = _log.ToString()
                 });
             }
             catch (Exception ex)
@@ -154,7 +154,7 @@ namespace AlsaTec.Classes.Nesting
                 {
                     CreatedSheets = AllCreatedSheets,
                     GroupNumber = this.GroupNumber,
-                    _logg = _log.ToString()
+                    Log = _log.ToString()
                 });
             }
         }
