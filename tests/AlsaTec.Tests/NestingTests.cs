@@ -180,7 +180,7 @@ namespace AlsaTec.Tests
         [Fact]
         public void CushionsAreKeptForEachSizeOfASameNamedPanel()
         {
-            var panels = new[] { ("M", 10.0), ("L", 14.0) }.Select(s => new NestingPanel { PanelName = "Front", ParentSize = s.Item1, ObjectPositionData2 = Triangle((long)(s.Item2 * 100)) }).ToList();
+            var panels = new[] { ("M", 10.0), ("L", 14.0) }.Select(s => new NestingPanel { PanelName = "Front", ParentSize = s.Item1, OutlinePath = Triangle((long)(s.Item2 * 100)) }).ToList();
             var cushions = CushionAnalyzerSimplified.AnalyzeCushions(panels, new List<int> { 0, 180 }, 100);
             long Cushion(string size) => cushions["Front|" + size]["Front|" + size][CushionDirection.LeftRight][(0, 180)];
             Assert.True(Cushion("L") > Cushion("M"), Cushion("L") + " " + Cushion("M"));

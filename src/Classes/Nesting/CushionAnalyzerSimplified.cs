@@ -274,8 +274,8 @@ namespace AlsaTec.Classes.Nesting
             Log($"→ ComputeCushion({p1.PanelName}, dir={dir}, rot1={rot1}, rot2={rot2})");
 
             // Rotate around each panel's bounding box center
-            var pathA = RotatePathAboutCenter(p1.ObjectPositionData2, rot1);
-            var pathB = RotatePathAboutCenter(p2.ObjectPositionData2, rot2);
+            var pathA = RotatePathAboutCenter(p1.OutlinePath, rot1);
+            var pathB = RotatePathAboutCenter(p2.OutlinePath, rot2);
 
             // Normalize both so top-left at (0,0)
             pathA = NormalizePathOrigin(pathA);
@@ -327,8 +327,8 @@ namespace AlsaTec.Classes.Nesting
             Log($"→ ComputeCushion({p1.PanelName}, dir={dir}, rot1={rot1}, rot2={rot2})");
 
             // Rotate around each panel's bounding box center
-            var pathA = RotatePathAboutCenter(p1.ObjectPositionData2, rot1);
-            var pathB = RotatePathAboutCenter(p2.ObjectPositionData2, rot2);
+            var pathA = RotatePathAboutCenter(p1.OutlinePath, rot1);
+            var pathB = RotatePathAboutCenter(p2.OutlinePath, rot2);
 
             // Normalize both so top-left at (0,0)
             pathA = NormalizePathOrigin(pathA);

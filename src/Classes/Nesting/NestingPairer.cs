@@ -251,7 +251,7 @@ namespace AlsaTec.Classes.Nesting
 
         // ----------------------
         // Merge helper: merges two NestingPanel objects using candidate placement
-        // New merged NestingPanel holds ObjectPositionData2 = union polygon (scaled ints)
+        // New merged NestingPanel holds OutlinePath = union polygon (scaled ints)
         // and updates PanelWidth/PanelHeight/PositionX/PositionY
         // ----------------------
         private NestingPanel MergePanels( NestingPanel a, NestingPanel b, CandidatePlacement placement )
@@ -293,8 +293,8 @@ namespace AlsaTec.Classes.Nesting
                 ? unionPaths.OrderByDescending( p => Math.Abs( Clipper.Area( p ) ) ).First()
                 : new Path64();
 
-            // save union path (scaled units) as merged.ObjectPositionData2
-            merged.ObjectPositionData2 = best;
+            // save union path (scaled units) as merged.OutlinePath
+            merged.OutlinePath = best;
 
             // compute bounding box of merged best path (scaled ints)
             var bbox = GeometryUtils.GetBoundingBox( best );
@@ -352,7 +352,7 @@ namespace AlsaTec.Classes.Nesting
         private PanelGeometry ComputeGeometry( NestingPanel p )
         {
             // A panel with no points gets an empty geometry instead of failing.
-            var path = p.ObjectPositionData2 ?? new Path64();
+            var path = p.OutlinePath ?? new Path64();
             return new PanelGeometry()
             {
                 PathScaled = new Path64( path ),

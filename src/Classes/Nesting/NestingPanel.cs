@@ -142,7 +142,7 @@ namespace AlsaTec.Classes.Nesting
             if ( existing == null )
             {
                 //creates the boundary of the source shape
-                ObjectPositionData2 = new Path64();
+                OutlinePath = new Path64();
                 // The boundary is a temporary shape in the document; it is deleted once its points
                 // are read, so it never stays on the page.
                 Shape cl = SourcePanel.CreateBoundary(0.0, 0.0, false, false);
@@ -158,16 +158,16 @@ namespace AlsaTec.Classes.Nesting
                     // The scale factor is read on each point, so every point of one outline uses
                     // whatever setting is current when it is read.
                     int ScaleFactor = Settings.SettingsManager.Current.ScaleFactor;
-                    ObjectPositionData2.Add( GetPoint64( x, y, SourcePanel, ScaleFactor ) );
+                    OutlinePath.Add( GetPoint64( x, y, SourcePanel, ScaleFactor ) );
                 }
                 // The preview is redrawn on both branches so SourceShapeImageNew is set even when
                 // cached points are used.
-                DrawSinglePath64ToImage( ObjectPositionData2, ParentSize, 0.1, 2 );
+                DrawSinglePath64ToImage( OutlinePath, ParentSize, 0.1, 2 );
                 ExistingPanelPointData ext2 = new ExistingPanelPointData()
                 {
                     Width = SourcePanel.SizeWidth,
                     Height = SourcePanel.SizeHeight,
-                    PathData = ObjectPositionData2,
+                    PathData = OutlinePath,
                     SizeLabel = ParentSize,
                     SourceImage = SourceShapeImageNew,
                     PositionX = SourcePanel.PositionX,
@@ -179,8 +179,8 @@ namespace AlsaTec.Classes.Nesting
             else
             {
                 //sets the loaded data
-                ObjectPositionData2 = existing.PathData;
-                DrawSinglePath64ToImage( ObjectPositionData2, ParentSize, 0.1, 2 );
+                OutlinePath = existing.PathData;
+                DrawSinglePath64ToImage( OutlinePath, ParentSize, 0.1, 2 );
             }
             IsPanelDataLoaded = true;
             return data;
@@ -315,7 +315,7 @@ namespace AlsaTec.Classes.Nesting
         //page groups size for nesting
         public double PanelTotalSizeWithMargin { get; set; } = 0;
         public Shape SourcePanel { get; set; }
-        public Path64 ObjectPositionData2 { get; set; } = null;
+        public Path64 OutlinePath { get; set; } = null;
         public Path64 ProposedPlacementOfPath { get; set; } = null;
         public bool IsNewPositionProposed { get; set; } = false;
         public double Proposed_PositionX_Sheet { get; set; } = 0;
