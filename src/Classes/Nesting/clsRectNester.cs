@@ -332,14 +332,12 @@ namespace AlsaTec.Classes.Nesting
                 // Systematic grid sampling (reduced density)
                 int step = Math.Max(ScaleInt(10), (int)Math.Round(Math.Min(rvW, rvH) / 2.0));
                 step = Math.Min(step, ScaleInt(100)); // Cap at 100mm
-                // The outer variable cx steps along the height and cy along the width, and the
-                // tuple is built as (cy, cx), so each candidate still lands as (x, y). Both bounds
-                // keep the rotated box and its margin inside the sheet.
-                for (long cx = marginScaled; cx <= sheetH - marginScaled - rvH; cx += step)
+                // Both bounds keep the rotated box and its margin inside the sheet.
+                for (long cy = marginScaled; cy <= sheetH - marginScaled - rvH; cy += step)
                 {
-                    for (long cy = marginScaled; cy <= sheetW - marginScaled - rvW; cy += step)
+                    for (long cx = marginScaled; cx <= sheetW - marginScaled - rvW; cx += step)
                     {
-                        candidateList.Add((cy, cx, rot, rv));
+                        candidateList.Add((cx, cy, rot, rv));
                     }
                 }
             }
@@ -955,13 +953,13 @@ namespace AlsaTec.Classes.Nesting
             }
             // The real sheet number is preincremented, so numbering starts at 1 for each nester
             // instance. The previous real sheet is passed for relative positioning.
-            var New = new clsSheet(++CurrentSheetNumber, prevRealSheet, SelectedProfile.SheetWidth, SelectedProfile.SheetHeight, null, SelectedProfile.ObjectMargin, this.CanvasWidth, this.CanvasHeight, name);
+            var newSheet = new clsSheet(++CurrentSheetNumber, prevRealSheet, SelectedProfile.SheetWidth, SelectedProfile.SheetHeight, null, SelectedProfile.ObjectMargin, this.CanvasWidth, this.CanvasHeight, name);
 
             // initialize grid for this sheet
             int uniformCellSize = ChooseUniformGridCellSize(panelsForThisSheet);
-            this.SheetGrid[New] = new RectSpatialGrid(uniformCellSize);
+            this.SheetGrid[newSheet] = new RectSpatialGrid(uniformCellSize);
 
-            return New;
+            return newSheet;
         }
 
         // Create simulated sheet (clsSheet used for sim)
