@@ -163,7 +163,7 @@ namespace AlsaTec.Classes.Nesting
                 // The preview is redrawn on both branches so SourceShapeImageNew is set even when
                 // cached points are used.
                 DrawSinglePath64ToImage( OutlinePath, ParentSize, 0.1, 2 );
-                ExistingPanelPointData ext2 = new ExistingPanelPointData()
+                ExistingPanelPointData entry = new ExistingPanelPointData()
                 {
                     Width = SourcePanel.SizeWidth,
                     Height = SourcePanel.SizeHeight,
@@ -174,7 +174,7 @@ namespace AlsaTec.Classes.Nesting
                     PositionY = SourcePanel.PositionY,
                     ObjectName = this.PanelName,
                 };
-                data.Add( ext2 );
+                data.Add( entry );
             }
             else
             {
