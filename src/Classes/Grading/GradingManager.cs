@@ -380,7 +380,7 @@ namespace AlsaTec.Classes.Grading
             {
                 UpdateLog("Processing Panels from Input CDR File");
                 #region Initializing Input Shirts in List
-                List<GradableShirt> gibberishItems = new List<GradableShirt>();
+                List<GradableShirt> allShirts = new List<GradableShirt>();
                 // Every top-level shape on the page must be a group, and each group is one whole
                 // shirt. The first shape that is not a group stops the load with a false return.
                 // Any shirts read before it have already been ungrouped by then.
@@ -598,7 +598,7 @@ namespace AlsaTec.Classes.Grading
                             // would throw here and fail the whole load.
                             shirt.ShirtPanels = shirt.ShirtPanels.OrderBy(p => int.TryParse(new string(p.PanelName.Where(char.IsDigit).ToArray()), out int result) ? result : int.MaxValue).ToList();
                         }
-                        gibberishItems.Add(shirt);
+                        allShirts.Add(shirt);
                     }
                     else
                     {
@@ -607,45 +607,45 @@ namespace AlsaTec.Classes.Grading
                     }
                 }
                 #endregion
-                UpdateLog("Available Shirts: " + gibberishItems.Count);
+                UpdateLog("Available Shirts: " + allShirts.Count);
                 
                 // Shirts are ordered left to right, and the leftmost one becomes the input shirt
                 // in the loop below. Every other shirt becomes an output shirt. If the page holds
-                // no group at all, the list is empty and reading gibberishItems[0] throws, which
+                // no group at all, the list is empty and reading allShirts[0] throws, which
                 // the catch turns into a false return.
-                gibberishItems = gibberishItems.OrderBy(i => i.PositionX).ToList();
+                allShirts = allShirts.OrderBy(i => i.PositionX).ToList();
                 
                 OutputShirtsData = new List<GradableShirt>();
                 // The panel count of the leftmost shirt is the reference. A shirt with a different
                 // count is only logged here and is still kept.
-                int panelCounts = gibberishItems[0].ShirtPanels.Count;
-                for (int i = 0; i < gibberishItems.Count; i++)
+                int panelCounts = allShirts[0].ShirtPanels.Count;
+                for (int i = 0; i < allShirts.Count; i++)
                 {
                     // Re-sorts every shirt top to bottom by PositionY, highest first. This
                     // replaces the digit order set while the shirt was read, so the final panel
                     // order always follows position.
-                    gibberishItems[i].ShirtPanels = gibberishItems[i].ShirtPanels.OrderByDescending(x => x.PositionY).ToList();
+                    allShirts[i].ShirtPanels = allShirts[i].ShirtPanels.OrderByDescending(x => x.PositionY).ToList();
                     // Panels that have no title text get the names "Pnl_1", "Pnl_2" and so on,
                     // following the top-to-bottom order set above. Grading later pairs input and
                     // output panels by these names.
-                    if (gibberishItems[i].ShirtPanels[0].PanelName == null)
+                    if (allShirts[i].ShirtPanels[0].PanelName == null)
                     {
-                        for (int j = 0; j < gibberishItems[i].ShirtPanels.Count; j++)
+                        for (int j = 0; j < allShirts[i].ShirtPanels.Count; j++)
                         {
-                            gibberishItems[i].ShirtPanels[j].PanelName = "Pnl_" + (j + 1);
+                            allShirts[i].ShirtPanels[j].PanelName = "Pnl_" + (j + 1);
                         }
                     }
-                    if (gibberishItems[i].ShirtPanels.Count != panelCounts)
+                    if (allShirts[i].ShirtPanels.Count != panelCounts)
                     {
                         UpdateLog("The number of Panels in Shirts mismatch");
                     }
                     if (i == 0)
                     {
-                        InputShirtData = gibberishItems[i];
+                        InputShirtData = allShirts[i];
                     }
                     else
                     {
-                        OutputShirtsData.Add(gibberishItems[i]);
+                        OutputShirtsData.Add(allShirts[i]);
                     }
                 }
                 return true;
