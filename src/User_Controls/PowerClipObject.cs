@@ -149,9 +149,9 @@ namespace AlsaTec.User_Controls
         }
         private void PnlChangeBackground_Click(object sender, EventArgs e)
         {
-            Random color = new Random();
+            Random random = new Random();
 
-            pbxPowerClipObject.BackColor = Color.FromArgb(color.Next(0, 255), color.Next(0, 255), color.Next(0, 255));
+            pbxPowerClipObject.BackColor = Color.FromArgb(random.Next(0, 255), random.Next(0, 255), random.Next(0, 255));
         }
         #endregion
     }
