@@ -659,7 +659,7 @@ namespace AlsaTec.Classes.Grading
         public void LoadSizingForm()
         {
             frmApplyAutoGrading frmApplyAutoGrading = new frmApplyAutoGrading();
-            frmApplyAutoGrading.InputPanels = InputShirtData;
+            frmApplyAutoGrading.InputShirt = InputShirtData;
             UpdateLog("You must create new sizes to Continue grading Process");
             // The dialog is owned by the second open form, so it needs at least two forms open.
             var mainForm = System.Windows.Forms.Application.OpenForms[1];

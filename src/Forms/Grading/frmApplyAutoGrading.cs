@@ -13,7 +13,7 @@ namespace AlsaTec.Forms.Grading
     /// </summary>
     public partial class frmApplyAutoGrading : Form
     {
-        public GradableShirt InputPanels { get; set; }
+        public GradableShirt InputShirt { get; set; }
 
         public frmApplyAutoGrading()
         {
@@ -41,7 +41,7 @@ namespace AlsaTec.Forms.Grading
                 MessageBox.Show("Enter the name of the size to create", "No Size Name", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            foreach (GradingPanel panel in InputPanels.ShirtPanels)
+            foreach (GradingPanel panel in InputShirt.ShirtPanels)
             {
                 dgvSizes.Rows.Add(panel.PanelName, size, nudWidth.Value, nudHeight.Value, cboScaleType.Text);
             }
@@ -63,7 +63,7 @@ namespace AlsaTec.Forms.Grading
                 MessageBox.Show("Add at least one size to create", "No Size", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            foreach (GradingPanel panel in InputPanels.ShirtPanels)
+            foreach (GradingPanel panel in InputShirt.ShirtPanels)
             {
                 panel.AdditionalSizesList = dgvSizes.Rows.Cast<DataGridViewRow>()
                     .Where(r => (string)r.Cells[0].Value == panel.PanelName)
