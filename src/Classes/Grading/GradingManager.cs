@@ -171,7 +171,6 @@ namespace AlsaTec.Classes.Grading
 
                 app.ActiveLayer.Activate();
                 app.Visible = true;
-                app.ActivePage.Name.ToString();
                 app.ActivePage.SizeWidth = CanvasWidth;
                 app.ActivePage.SizeHeight = CanvasHeight;
                 allShapes = app.ActivePage.Shapes;
