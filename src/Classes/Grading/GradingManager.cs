@@ -1340,7 +1340,7 @@ namespace AlsaTec.Classes.Grading
             {
                 return ShirtMatchResult.NoInputShirt;
             }
-            else if (OutputShirtsData == null || (OutputShirtsData != null && !OutputShirtsData.Any()))
+            else if (OutputShirtsData == null || !OutputShirtsData.Any())
             {
                 return ShirtMatchResult.NoOutputShirts;
             }
