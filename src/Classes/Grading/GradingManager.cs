@@ -194,8 +194,7 @@ namespace AlsaTec.Classes.Grading
                     if (TypeOfGrading == GradingDataCondition.NotReady)
                     {
                         UpdateLog("CDR File Loaded for Grading");
-                        DateTime dt2 = DateTime.Now;
-                        TimeSpan ts = dt2.Subtract(dt1);
+                        TimeSpan ts = DateTime.Now.Subtract(dt1);
                         UpdateLog("Total Time Taken: " + ts.Minutes + " Min: " + ts.Seconds + " Sec");
                         app.ActiveDocument.EndCommandGroup();
                         app.Optimization = false;
@@ -224,8 +223,7 @@ namespace AlsaTec.Classes.Grading
                     {
                         LoadGradingPanels();
                         UpdateLog("CDR File Loaded for Grading");
-                        DateTime dt2 = DateTime.Now;
-                        TimeSpan ts = dt2.Subtract(dt1);
+                        TimeSpan ts = DateTime.Now.Subtract(dt1);
                         UpdateLog("Total Time Taken: " + ts.Minutes + " Min: " + ts.Seconds + " Sec");
                         app.ActiveDocument.EndCommandGroup();
                         app.Optimization = false;
@@ -551,8 +549,7 @@ namespace AlsaTec.Classes.Grading
                                         {
                                             PowerClipData itmPwrShp = new PowerClipData();
                                             itmPwrShp.SourceShape = shpData;
-                                            string sourceShapeName = "PData_" + (idx1++);
-                                            itmPwrShp.SourceShapeName = sourceShapeName;
+                                            itmPwrShp.SourceShapeName = "PData_" + (idx1++);
                                             itmPwrShp.IsScalable = true;
                                             itmPwrShp.Width = shpData.SizeWidth;
                                             itmPwrShp.Height = shpData.SizeHeight;
@@ -854,8 +851,7 @@ namespace AlsaTec.Classes.Grading
                     UpdateLog("Applying Grading on Shirt...");
                     ApplyGradingOnShirt();
 
-                    DateTime dt2 = DateTime.Now;
-                    TimeSpan ts = dt2.Subtract(dt1);
+                    TimeSpan ts = DateTime.Now.Subtract(dt1);
                     UpdateLog("Total Time Taken: " + ts.Minutes + " Min: " + ts.Seconds + " Sec");
                     CurrentStep = CurrentGradingStep.Step04_FileSaved;
 
@@ -1306,7 +1302,7 @@ namespace AlsaTec.Classes.Grading
                 cdrTextLanguage.cdrLanguageNone,
                 cdrTextCharSet.cdrCharSetMixed,
                 null,
-                (float)textHeight,
+                textHeight,
                 cdrTriState.cdrUndefined,
                 cdrTriState.cdrUndefined
             );
