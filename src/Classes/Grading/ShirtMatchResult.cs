@@ -1,10 +1,10 @@
 namespace AlsaTec.Classes.Grading
 {
+    /// <summary>
+    /// Outcome of matching input shirt panels against output shirts.
+    /// </summary>
     public enum ShirtMatchResult
     {
-        /// <summary>
-        /// Outcome of matching input shirt panels against output shirts.
-        /// </summary>
         FullMatch,
         PanelCountMismatch,
         NoInputShirt,
