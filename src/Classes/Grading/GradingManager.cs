@@ -727,8 +727,8 @@ namespace AlsaTec.Classes.Grading
                         // Output shirts are keyed by size name. The first panel seen for a size
                         // creates that shirt, and later panels with the same size name join it.
                         // Two sizes that share a name therefore end up merged.
-                        var OutputShirtData = OutputShirtsData.FirstOrDefault(i => i.ShirtSize == item.SizeName);
-                        if (OutputShirtData == null)
+                        var outputShirt = OutputShirtsData.FirstOrDefault(i => i.ShirtSize == item.SizeName);
+                        if (outputShirt == null)
                         {
                             var shirt = new GradableShirt();
                             shirt.ShirtSize = item.SizeName;
@@ -748,7 +748,7 @@ namespace AlsaTec.Classes.Grading
                             panel.PanelName = item.PanelName;
                             panel.PanelWidth = item.SourceShape.SizeWidth;
                             panel.PanelHeight = item.SourceShape.SizeHeight;
-                            OutputShirtData.ShirtPanels.Add(panel);
+                            outputShirt.ShirtPanels.Add(panel);
                         }
                     }
                 }
