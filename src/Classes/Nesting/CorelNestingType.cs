@@ -1,10 +1,10 @@
 namespace AlsaTec.Classes.Nesting
 {
+    /// <summary>
+    /// Selects regular or irregular shape nesting.
+    /// </summary>
     public enum CorelNestingType
     {
-        /// <summary>
-        /// Selects regular or irregular shape nesting.
-        /// </summary>
         RegularShapes,
         IrregularShapes
     }
