@@ -1,10 +1,10 @@
 namespace AlsaTec.Classes.HotFolderManager
 {
+    /// <summary>
+    /// Ordered from 0. The paused, stopped and completed states follow the start of copying.
+    /// </summary>
     public enum CurrentHotFolderStep
     {
-        /// <summary>
-        /// Ordered from 0. The paused, stopped and completed states follow the start of copying.
-        /// </summary>
         Step01_NotLoaded = 0,
         Step02_Loaded,
         Step03_DataAnalyzed,

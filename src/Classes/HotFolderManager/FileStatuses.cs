@@ -1,10 +1,10 @@
 namespace AlsaTec.Classes.HotFolderManager
 {
+    /// <summary>
+    /// Per-file state of a hot-folder copy.
+    /// </summary>
     public enum FileStatuses
     {
-        /// <summary>
-        /// Per-file state of a hot-folder copy.
-        /// </summary>
         Pending,
         Copying,
         Waiting,
