@@ -95,7 +95,7 @@ namespace AlsaTec.Classes.Grading
             rtbLog.ScrollToCaret();
 
         }
-        public void CloseAndCreateNewCorelApp()
+        public void ConnectToCorelApp()
         {
             app = CorelSessionManager.GetApplication(true);
         }
@@ -128,7 +128,7 @@ namespace AlsaTec.Classes.Grading
                     rtbLog.Text = "";
                     rtbLog.Focus();
                     UpdateLog("Launching CorelDraw Application...");
-                    CloseAndCreateNewCorelApp();
+                    ConnectToCorelApp();
                     grading_pnlMain.Enabled = false;
                     grading_flpPanels.Controls.Clear();
                     UpdateLog("Accessing CorelDraw Application.....");

@@ -247,7 +247,7 @@ namespace AlsaTec.Classes.VDP
 
 
 
-                    CloseAndCreateNewCorelApp();
+                    ConnectToCorelApp();
                     UpdateLog("Opening CorelDRAW....");
                     rtbLog.Focus();
 
@@ -284,7 +284,7 @@ namespace AlsaTec.Classes.VDP
                 MessageBox.Show("Error Loading File: \n" + ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
-        public void CloseAndCreateNewCorelApp()
+        public void ConnectToCorelApp()
         {
             app = AlsaTec.Classes.CorelDraw.CorelSessionManager.GetApplication(true);
         }
